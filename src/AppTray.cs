@@ -1,0 +1,99 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.ExceptionServices;
+
+public partial class AppTray : ApplicationContext  
+{
+    private System.Windows.Forms.NotifyIcon notifyIcon;
+    private AppView m_AppView;
+    private AppController m_AppController;
+
+    public AppTray(AppView appView, AppController appController)
+    {
+        this.notifyIcon = new System.Windows.Forms.NotifyIcon();
+        
+        m_AppView = appView;
+        m_AppController = appController;
+        Init();    
+    }
+
+    // Cleans up the component on exit
+    private void Cleanup()
+    {
+        this.notifyIcon.Visible = false;
+    }
+
+    public void Init()
+    {
+        CreateTrayIcon();
+    }
+
+    public void CreateViewWindow()
+    {
+ 
+    }
+
+    private void OnSettings(Object sender, EventArgs e)
+    {
+        m_AppView.ShowSettingsDialog();
+    }
+
+    private void OnColorSettings(Object sender, EventArgs e)
+    {
+        m_AppView.ShowColorControlsDialog();
+    }
+
+    private void OnPreset(Object sender, EventArgs e)
+    {
+
+    }
+
+    private void OnSoftwareUpdate(Object sender, EventArgs e)
+    {
+
+    }
+
+    /// <summary>
+    /// Explicit tray request; passes true, unlike the automatic update notice, which passes false.
+    /// </summary>
+    private void OnUpdateApplication(Object sender, EventArgs e)
+    {
+        if (m_AppView == null)
+            return;
+
+        m_AppView.ShowApplicationUpdateDialog(true);
+    }
+    private void OnRestoreMainWindow(Object sender, EventArgs e)
+    {
+        if (m_AppView == null)
+            return;
+
+        m_AppView.RestoreMainWindow();
+
+    }
+
+    //--------------------------------------------------------------------------
+    // Dispose
+    //--------------------------------------------------------------------------
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose(bool A_0)
+    {
+        if (A_0)
+        {
+            // The finally block makes the base context dispose even if hiding the icon throws.
+            try
+            {
+                Cleanup();
+            }
+            finally
+            {
+                base.Dispose(true);
+            }
+        }
+        else
+        {
+            base.Dispose(false);
+        }
+
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace msclr.interop
+{
+    /// <summary>
+    /// _Needs_Context is static, so changing it affects every node type that derives from this
+    /// class.
+    /// </summary>
+    internal class context_node_base
+    {
+        public context_node_base()
+        {
+        }
+
+        // This should be set by the call site
+        public static bool _Needs_Context = true;
+    }
+
+    internal partial class marshal_context : IDisposable
+    {
+        /// <summary>
+        /// Items are disposed in insertion order when the context is disposed; items that are not
+        /// IDisposable are skipped.
+        /// </summary>
+        internal readonly LinkedList<object> _clean_up_list = new LinkedList<object>();
+
+        public marshal_context()
+        {
+        }
+
+        private void CleanUp()
+        {
+            // Cleanup
+            foreach (object o in _clean_up_list)
+            {
+                IDisposable disp = o as IDisposable;
+                if (disp != null)
+                    disp.Dispose();
+            }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                CleanUp();
+            }
+        }
+
+        /// <summary>
+        /// The list is not cleared after cleanup, so disposing twice disposes every item twice.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        public class EmptyContext
+        {
+            public EmptyContext()
+            {
+            }
+        }
+    }
+
+    // This just wraps native allocations that requires delete [] to be called
+    // so that we can use stack semantics. These native memory allocations 
+    // cannot persist beyond the scope of the marshal_context, and not tracked
+    // elsewhere.         
+    internal class context_node_char_array : context_node_base, IDisposable
+    {
+        /// <summary>
+        /// The buffer pointer is freed through Module1.DeleteArray on both the dispose path and the
+        /// finalizer path.
+        /// </summary>
+        private unsafe sbyte* _ptr;
+
+        ~context_node_char_array()
+        {
+            Dispose(false);
+        }
+
+        private void DestroyBuffer()
+        {
+            FreeBuffer();
+        }
+
+        private unsafe void FreeBuffer()
+        {
+            Module1.DeleteArray((void*)_ptr);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DestroyBuffer();
+            }
+            else
+            {
+                FreeBuffer();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    // This just wraps native allocations that requires free to be called
+    // so that we can use stack semantics. These native memory allocations 
+    // cannot persist beyond the scope of the marshal_context, and not tracked
+    // elsewhere.
+    internal class context_node_hglobal_string : context_node_base, IDisposable
+    {
+        private IntPtr _ip;
+
+        /// <summary>
+        /// Writes the unmanaged copy's address into the caller's pointer. That pointer is valid
+        /// only until this node is disposed or finalized.
+        /// </summary>
+        public unsafe context_node_hglobal_string(char** _to_object, string _from_object)
+        {
+            _ip = Marshal.StringToHGlobalUni(_from_object);
+
+            *_to_object = (char*)_ip.ToPointer();
+        }
+
+        ~context_node_hglobal_string()
+        {
+            Dispose(false);
+        }
+
+        private void DestroyHandle()
+        {
+            FreeHandle();
+        }
+
+        private void FreeHandle()
+        {
+            // A zero handle is skipped, so freeing is a no-op when no allocation was made.
+            if (_ip != IntPtr.Zero)
+                Marshal.FreeHGlobal(_ip);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DestroyHandle();
+            }
+            else
+            {
+                FreeHandle();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
