@@ -380,4 +380,77 @@ internal partial class AppColorControlsDlg : Form
 		// Returns -1 for a trackbar this dialog does not track. Callers must ignore that result.
 		return -1;
 	}
+
+	private void init()
+	{
+		string[] names = { "Brightness", "Contrast", "Saturation", "Sharpness", "White Balance" };
+		m_colorControlUIComponents = new ColorControlUIComponents[5];
+		m_colorControl = new ColorControl[5];
+
+		GroupBox controlsGroupBox = new GroupBox();
+		controlsGroupBox.Location = new Point( 5, 5 );
+		controlsGroupBox.Size = new Size( 425, 230 );
+		controlsGroupBox.Text = "";
+		Controls.Add( controlsGroupBox );
+
+		// Ranges, defaults and current values come from the camera; they are also the values that
+		// Cancel puts back.
+		for( int i = 0; i < 5; i++ )
+		{
+			m_colorControlUIComponents[i] = new ColorControlUIComponents();
+			m_colorControl[i] = new ColorControl();
+			m_AppController.GetColorControlProperty( i, m_colorControl[i] );
+			m_colorControl[i].valueOld = m_colorControl[i].value;
+			m_colorControl[i].autoEnabledOld = m_colorControl[i].autoEnabled;
+			AddTrackbarControl( i, controlsGroupBox, 0, 15 + i * 42, m_colorControl[i].min, m_colorControl[i].max, m_colorControl[i].value,
+				names[i], names[i], i == 4, m_colorControl[i].autoEnabled, new EventHandler( onTrackBarScroll ) );
+		}
+
+		m_resetBtn = AddButtonControl( this, 10, 245, 80, 25, "Reset", new EventHandler( onResetBtnClick ) );
+		m_okButton = AddButtonControl( this, 260, 245, 80, 25, "OK", new EventHandler( onApplyBtnClick ) );
+		m_cancelBtn = AddButtonControl( this, 350, 245, 80, 25, "Cancel", new EventHandler( onCloseBtnClick ) );
+		Controls.Add( m_resetBtn );
+		Controls.Add( m_okButton );
+		Controls.Add( m_cancelBtn );
+		MaximizeBox = false;
+		MinimizeBox = false;
+	}
+
+	/// <summary>
+	/// Sends a slider's new value to the camera; white balance goes with its Auto flag.
+	/// </summary>
+	private void updateColorSettings( int controlType, string value )
+	{
+		int newValue = int.Parse( value );
+		m_colorControl[controlType].value = newValue;
+		m_colorControlUIComponents[controlType].controlValue.Text = value;
+		if( m_colorControlUIComponents[controlType].controlCheckBox != null )
+		{
+			m_colorControl[controlType].autoEnabled = m_colorControlUIComponents[controlType].controlCheckBox.Checked;
+			m_AppController.SetColorControlPropertywithFlags( controlType, m_colorControl[controlType].autoEnabled ? 1 : 0, newValue );
+		}
+		else
+		{
+			m_AppController.SetColorControlProperty( controlType, newValue );
+			if( controlType == 0 )
+			{
+				m_AppController.UpdateWBColorControl( 0 );
+			}
+		}
+	}
+
+	/// <summary>
+	/// Shows a value that was changed elsewhere, such as the whiteboard panel's brightness.
+	/// </summary>
+	public void UpdateColorControls( int controlType )
+	{
+		ColorControl current = new ColorControl();
+		if( controlType < 0 || controlType >= 5 || !m_AppController.GetColorControlProperty( controlType, current ) )
+		{
+			return;
+		}
+		m_colorControl[controlType].value = current.value;
+		m_colorControlUIComponents[controlType].controlTrackBar.Value = current.value;
+		m_colorControlUIComponents[controlType].controlValue.Text = current.value.ToString();
+	}
 }

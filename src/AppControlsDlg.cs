@@ -1,3 +1,4 @@
+using FendaTraInternal;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
@@ -105,13 +106,11 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
                 break;
 
-            // On close, the owner is cast to AppControlsDlg rather than AppView, and both
-            // child-dialog references are cleared through it; if the owner is not that type, the
-            // cast throws.
+            // On close, both child-dialog references are cleared.
             case 0x10:          //WM_CLOSE
                         
-                ((AppControlsDlg)Owner).OnPostCloseWBDialog();
-                ((AppControlsDlg)Owner).OnPostClosePTZDialog();
+                OnPostCloseWBDialog();
+                OnPostClosePTZDialog();
                 break;
         }
 
@@ -143,10 +142,16 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Always returns false, whatever the argument, and changes no control.
+    /// Enables or disables the buttons that need the camera; Settings and Help stay usable.
+    /// Always returns false, whatever the argument.
     /// </summary>
     public bool EnableControls(bool enable)
     {
+        m_WBDZButton.setEnabled(enable);
+        m_WBButton.setEnabled(enable);
+        m_IZBtn.setEnabled(enable);
+        m_PTZBtn.setEnabled(enable);
+        m_ColorSettingsBtn.setEnabled(enable);
         bool res = false;
         return res;
     }
@@ -191,6 +196,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     public void OnPostCloseWBDialog()
     {
         m_WBControlsDialog = null;
+        m_WBDZButton.setChecked(false);
+        m_WBButton.setChecked(false);
         m_AppController.GetView().AdjustControlPositions();
     }
 
@@ -744,5 +751,68 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             m_PTZControlsDialog.Show();
         }
 
+    }
+
+    /// <summary>
+    /// The button has flipped its state already; a refused licence leaves IZ off, and the button
+    /// then shows it.
+    /// </summary>
+    private void onIZBtnClick(Object sender, EventArgs args)
+    {
+        ApplyIZBtnClick(m_IZBtn.getChecked());
+        AppModel.get().SetIZEnabled(m_AppController.IsIZEnabled());
+        ApplyIZ();
+    }
+
+    private unsafe void onHelpBtnClick(Object sender, EventArgs args)
+    {
+        string helpFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "FendaTra.html");
+        msclr.interop.marshal_context ctx = new msclr.interop.marshal_context();
+        try
+        {
+            Module1.ShellExecuteA(null, ctx.marshal_as_native("open"), ctx.marshal_as_native(helpFile), null, null, 1);
+        }
+        finally
+        {
+            ctx.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// With leave set, whiteboard mode ends and its panel closes. Otherwise tells whether the
+    /// whiteboard can start, which needs the camera.
+    /// </summary>
+    private bool CanLaunchWB(bool leave)
+    {
+        if (leave)
+        {
+            CollapseWhiteBoardDialog();
+            if (m_AppController.IsWhiteBaordEnabled())
+            {
+                m_AppController.EnableWhiteBoard(false);
+            }
+            return false;
+        }
+        return m_AppController.IsDevicePresent() != 0;
+    }
+
+    /// <summary>
+    /// Opens the whiteboard panel in the mode the model holds. When it cannot start, the model
+    /// gets back the deep-zoom mode it had before the click.
+    /// </summary>
+    private void PerformWBLaunch(bool isDeepZoomDownBeforeAction)
+    {
+        m_prevWBModeDZ = isDeepZoomDownBeforeAction ? 1 : 0;
+        if (!CanLaunchWB(false))
+        {
+            AppModel.get().SetDeepZoomWhiteBoardMode(m_prevWBModeDZ != 0);
+            CollapseWhiteBoardDialog();
+            return;
+        }
+        OnWhiteBoardLaunch();
+        if (m_WBControlsDialog != null)
+        {
+            changeWBControlsState();
+        }
     }
 }

@@ -173,7 +173,12 @@ partial class AppSettingsDlg : Form
 	//
 	void setOldValues()
 	{
-
+		AppModel.get().SetEnableSoftwarePpc( m_OldSoftwarePpc );
+		m_AppController.EnableSoftwarePpc( m_OldSoftwarePpc );
+		AppModel.get().SetEnableBoxesOnFace( m_OldBoxesOnFace );
+		m_AppController.EnabledBoxesonFaceEnabled( m_OldBoxesOnFace );
+		m_AppController.SetStartWithWindows( m_OldStartWithWindows );
+		m_AppController.HideVirtualCamera( m_OldHideVirtualCamera );
 	}
 
 	private GroupBox AddGroupBox( Control parent, int x, int y, int width, int height, string controlText )
@@ -334,5 +339,64 @@ partial class AppSettingsDlg : Form
 
 		string textMsg1 = m_IsSystemSupported ? "Intelligent Zoom 2.0 Supported" : "Intelligent Zoom 2.0 Requires Intel Gen. 6 Processor and 4GB RAM";
 		Label sys = AddLabelControl( m_IntelligentZoomBox, 25, 77, 340, 13, m_IsSystemSupported, textMsg1, null );
+	}
+
+	// The settings that apply at once, as they were when the dialog opened
+	bool m_OldSoftwarePpc;
+	bool m_OldBoxesOnFace;
+	bool m_OldStartWithWindows;
+	bool m_OldHideVirtualCamera;
+
+	private void init()
+	{
+		m_OldSoftwarePpc = AppModel.get().GetEnableSoftwarePpc();
+		m_OldBoxesOnFace = AppModel.get().GetEnableBoxesOnFace();
+		m_OldStartWithWindows = m_AppController.IsStartWithWindows();
+		m_OldHideVirtualCamera = AppModel.get().GetHideVirtualCameraState();
+		AddControls();
+		m_StartWithWindowsCB.Checked = m_OldStartWithWindows;
+		MaximizeBox = false;
+		MinimizeBox = false;
+	}
+
+	private void AddStorageLocation()
+	{
+		m_StorageLocationGroupBox = AddGroupBox( this, 10, 170, 425, 40, "[ Snapshot Location ]" );
+		m_StorageLocationTextBox = new TextBox();
+		m_StorageLocationTextBox.Location = new Point( 10, 14 );
+		m_StorageLocationTextBox.Size = new Size( 320, 20 );
+		m_StorageLocationTextBox.Text = AppModel.get().GetStorageLocation();
+		m_StorageLocationGroupBox.Controls.Add( m_StorageLocationTextBox );
+		m_BrowseBtn = AddButtonControl( m_StorageLocationGroupBox, 340, 11, 75, 23, "Browse", new EventHandler( onBrowseBtnClick ) );
+	}
+
+	/// <summary>
+	/// OK keeps every option in the model.
+	/// </summary>
+	private void onApplyBtnClick( object sender, EventArgs args )
+	{
+		AppModel model = AppModel.get();
+		model.SetMinimizeToTray( m_MinimizeToTray.Checked );
+		model.SetLastViewState( m_SaveLastPosition.Checked );
+		model.SetHideVirtualCameraState( m_HideVirtualCamera.Checked );
+		model.SetAutoLaunchWhiteBoard( m_AutoLaunchWhiteBoard.Checked );
+		model.SetToastNotification( m_ShowPanaCastNotification.Checked );
+		model.SetStorageLocation( m_StorageLocationTextBox.Text );
+		model.SetEnableSoftwarePpc( m_EnableSoftwarePpc.Checked );
+		model.SetEnableBoxesOnFace( m_EnableBoxesOnFace.Checked );
+
+		DialogResult = DialogResult.OK;
+		( ( AppView ) Owner ).OnPostSettingsDialog();
+		Close();
+	}
+
+	private void OnStartWithWindowsClick( object sender, EventArgs args )
+	{
+		m_AppController.SetStartWithWindows( m_StartWithWindowsCB.Checked );
+	}
+
+	private void OnHideVirtualCameraClick( object sender, EventArgs args )
+	{
+		m_AppController.HideVirtualCamera( m_HideVirtualCamera.Checked );
 	}
 }

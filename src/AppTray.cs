@@ -96,4 +96,24 @@ public partial class AppTray : ApplicationContext
         }
 
     }
+
+    private void CreateTrayIcon()
+    {
+        ContextMenu menu = new ContextMenu();
+        menu.MenuItems.Add(new MenuItem("Settings", new EventHandler(OnSettings)));
+        menu.MenuItems.Add(new MenuItem("Color Settings", new EventHandler(OnColorSettings)));
+        menu.MenuItems.Add(new MenuItem("Update Application", new EventHandler(OnUpdateApplication)));
+        menu.MenuItems.Add(new MenuItem("Restore FendaTra", new EventHandler(OnRestoreMainWindow)));
+
+        this.notifyIcon.Icon = new System.Drawing.Icon(Module1.getAppIconPath());
+        this.notifyIcon.Text = "FendaTra";
+        this.notifyIcon.ContextMenu = menu;
+        this.notifyIcon.DoubleClick += new EventHandler(OnRestoreMainWindow);
+        this.notifyIcon.Visible = true;
+    }
+
+    public void ShowToast(string message, bool warning)
+    {
+        this.notifyIcon.ShowBalloonTip(5000, "FendaTra", message, warning ? ToolTipIcon.Warning : ToolTipIcon.Info);
+    }
 }

@@ -1,5 +1,9 @@
 // Custom control used in Appcontrols/Whiteboard dialog
 
+public enum ControlState { STATE_UP, STATE_DOWN }
+
+public enum ControlType { CONTROL_NORMALBUTTON, CONTROL_TOGGLEBUTTON, CONTROL_PTZBUTTON }
+
 public partial class ControlEx : System.IDisposable
 {
     public ControlEx()
@@ -420,4 +424,12 @@ public partial class ControlEx : System.IDisposable
     private MouseUpDownEventCallback m_mouseDownCallback;
     private MouseEventCallback m_mouseLeaveCallback;
     private bool m_Checked;
+
+    /// <summary>
+    /// Button images ship in the images folder beside the program.
+    /// </summary>
+    private static string imagePath(string imageName)
+    {
+        return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images", imageName + ".png");
+    }
 }

@@ -51,7 +51,7 @@ internal partial class Module1
 	}
 
 	[System.STAThread]
-	internal static int main(string[] args)
+	internal static int Main(string[] args)
 	{
 		ApplicationMain applicationMain = new ApplicationMain(args);
 		int result = applicationMain.Run();
@@ -1195,5 +1195,18 @@ internal partial class Module1
 	{
 		char* result = kuq((std.ResolutionDequeStorage*)deque);
 		return result;
+	}
+
+	internal static string getAppIconPath()
+	{
+		return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "images", "FendaTra.ico");
+	}
+
+	/// <summary>
+	/// Frees an array that marshal_context allocated.
+	/// </summary>
+	internal unsafe static void DeleteArray(void* p)
+	{
+		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)p);
 	}
 }

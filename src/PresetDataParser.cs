@@ -34,6 +34,7 @@ public partial class PresetDataParser :IDisposable
 
     public void Load()
     {
+        CreateXMlFile(m_PTZConfigFile);
     }
 
     public void Save()
@@ -265,5 +266,10 @@ public partial class PresetDataParser :IDisposable
         // The whole document is rewritten in place, with no check for an existing preset of the
         // same id.
         doc.Save(m_PTZConfigFile);
+    }
+
+    public long FileSize(string filename)
+    {
+        return new FileInfo(filename).Length;
     }
 }

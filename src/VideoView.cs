@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 56)]
-public struct VideoView
+public partial struct VideoView
 {
 	private long data;
 }

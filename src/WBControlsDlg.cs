@@ -191,7 +191,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         CloseDialog();
     }
 
-    private void onPresetBtnMouseDown(object sender, System.Windows.Forms.MouseEventArgs args)
+    private unsafe void onPresetBtnMouseDown(object sender, System.Windows.Forms.MouseEventArgs args)
     {
         KillPresetTimer();
         // Clear the long-press marker on each new press, so an earlier long press cannot block a
@@ -209,7 +209,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
         // Starts timer id 1 for 2000 ms on this window. WndProc treats WM_TIMER with that id as a
         // long press, so the id here and the id checked there must stay equal.
-        m_PresetWindowTimer = Module1.SetTimer(this.Handle.ToInt32(), 1, 2000, 0);
+        m_PresetWindowTimer = Module1.SetTimer((HWND__*)this.Handle.ToInt32(), 1, 2000, null);
     }
 
     private void onPresetBtnMouseUp(object sender, System.Windows.Forms.MouseEventArgs args)
@@ -408,18 +408,18 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         }
     }
 
-    private void KillPresetTimer()
+    private unsafe void KillPresetTimer()
     {
         if (m_PresetWindowTimer != 0)
         {
-            Module1.KillTimer(this.Handle.ToInt32(), m_PresetWindowTimer);
+            Module1.KillTimer((HWND__*)this.Handle.ToInt32(), m_PresetWindowTimer);
             m_PresetWindowTimer = 0;
         }
 
         m_MouseClickedPresetNo = -1;
     }
 
-    private string getPresetFileName(int presetNo)
+    internal static string getPresetFileName(int presetNo)
     {
         string filePath, fileName;
         string fn = null;
@@ -573,4 +573,147 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
     private ulong m_PresetWindowTimer;
     private int m_MouseClickedPresetNo;
     private int m_SavedPresetAfterLongPress;
+
+    private void init()
+    {
+        const int BTN_SIZE = 40;
+        int x;
+
+        toolTip = new System.Windows.Forms.ToolTip();
+        toolTip.ShowAlways = true;
+        m_MainWindowHandle = 0;
+        m_PresetWindowTimer = 0;
+        m_MouseClickedPresetNo = -1;
+        m_SavedPresetAfterLongPress = -1;
+
+        // Presets 1-3: a click loads, Ctrl+click or a two-second hold saves.
+        m_presetControlUIComponents = new PresetWBComponents[3];
+        for (int i = 0; i < 3; ++i)
+        {
+            m_presetControlUIComponents[i] = new PresetWBComponents();
+            m_presetControlUIComponents[i].controlEx = new ControlEx();
+            m_presetControlUIComponents[i].control = m_presetControlUIComponents[i].controlEx.CreatePushButton(this, toolTip, 8 + i * (BTN_SIZE + 4), 8,
+                BTN_SIZE, BTN_SIZE, "Preset " + (i + 1), "Preset " + (i + 1) + " (Ctrl+click or hold to save)", "wbpreset" + (i + 1) + "_up",
+                "wbpreset" + (i + 1) + "_dn", new MouseEventCallback(onPresetBtnClick), new MouseUpDownEventCallback(onPresetBtnMouseUp),
+                new MouseUpDownEventCallback(onPresetBtnMouseDown));
+        }
+
+        x = 150;
+        m_RescanButton = new ControlEx();
+        m_RescanButton.CreatePushButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Rescan", "Find the whiteboard again", "rescan_up", "rescan_dn",
+            new MouseEventCallback(onRescanBtnClick), null, null);
+        x += BTN_SIZE + 4;
+        m_ManualButton = new ControlEx();
+        m_ManualButton.CreatePushButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Manual", "Use the area shown as the whiteboard", "manual_up", "manual_dn",
+            new MouseEventCallback(onManualBtnClick), null, null);
+        x += BTN_SIZE + 4;
+        m_SnapshotButton = new ControlEx();
+        m_SnapshotButton.CreatePushButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Snapshot", "Save a snapshot", "snapshot_up", "snapshot_dn",
+            new MouseEventCallback(onSnapshotBtnClick), null, null);
+        x += BTN_SIZE + 16;
+
+        m_ContrastEhnacementButton = new ControlEx();
+        m_ContrastEhnacementButton.setChecked(false);
+        m_ContrastEhnacementButton.CreateToggleButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Contrast", "Contrast Enhancement", "contrast_up",
+            "contrast_dn", new MouseEventCallback(onContrastEnhancementBtnClick));
+        x += BTN_SIZE + 4;
+        m_MSWBEnhancementButton = new ControlEx();
+        m_MSWBEnhancementButton.setChecked(false);
+        m_MSWBEnhancementButton.CreateToggleButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Enhance", "Whiteboard Enhancement", "mswb_up",
+            "mswb_dn", new MouseEventCallback(onMSWBEnhancementBtnClick));
+
+        m_UseAsVirtualCameraButton = new ControlEx();
+        m_UseAsVirtualCameraButton.setChecked(false);
+        m_UseAsVirtualCameraButton.CreateToggleButton(this, toolTip, 8, 56, BTN_SIZE, BTN_SIZE, "Camera", "Switch to Camera mode", "virtualcamera_up",
+            "virtualcamera_dn", new MouseEventCallback(onUseAsVirtualCameraBtnClick));
+
+        m_statusLabel = AddLabelControl(this, 56, 66, 180, 20, "", null);
+        Controls.Add(m_statusLabel);
+
+        ColorControl brightness = new ColorControl();
+        if (!m_AppController.GetColorControlProperty(0, brightness))
+        {
+            brightness.max = 1;
+        }
+        m_BrightnessTrackBar = AddTrackbarControl(this, 0, 110, brightness.min, brightness.max, brightness.value, "WBBrightness", "Brightness",
+            new System.EventHandler(onTrackBarScroll), ref m_BrightnessValueLabel);
+
+        m_CloseButton = new System.Windows.Forms.Button();
+        m_CloseButton.Location = new System.Drawing.Point(336, 150);
+        m_CloseButton.Size = new System.Drawing.Size(80, 26);
+        m_CloseButton.Text = "Close";
+        m_CloseButton.Click += new System.EventHandler(onCloseBtnClick);
+        Controls.Add(m_CloseButton);
+    }
+
+    /// <summary>
+    /// Puts the camera into whiteboard mode with the panel's enhancements and camera mode.
+    /// </summary>
+    public bool onEnableWhiteBoardBtnClick(object sender, System.EventArgs args)
+    {
+        if (!m_AppController.EnableWhiteBoard(true))
+        {
+            return false;
+        }
+        ApplyContrastEnhancement(m_ContrastEhnacementButton.getChecked(), true);
+        ApplyMSWBEnhancement(m_MSWBEnhancementButton.getChecked(), true);
+        ApplyVirtualCamera(AppModel.get().GetWBAppMode(), true);
+        return true;
+    }
+
+    private void ApplyPreset(int presetNo)
+    {
+        if (m_AppController.LoadWBPreset(presetNo))
+        {
+            UpdateUI();
+        }
+    }
+
+    private void ApplyContrastEnhancement(bool enable, bool sendCommandImmediately)
+    {
+        m_ContrastEhnacementButton.setChecked(enable);
+        if (sendCommandImmediately)
+        {
+            m_AppController.SetContrastEnhancement(enable);
+        }
+    }
+
+    private void ApplyMSWBEnhancement(bool enable, bool sendCommandImmediately)
+    {
+        m_MSWBEnhancementButton.setChecked(enable);
+        if (sendCommandImmediately)
+        {
+            m_AppController.SetWhiteBoardEnhancement(enable);
+        }
+    }
+
+    /// <summary>
+    /// Shows a brightness change made in the colour dialog.
+    /// </summary>
+    public void UpdateWBColorControl(int controlType)
+    {
+        ColorControl brightness = new ColorControl();
+        if (controlType == 0 && m_AppController.GetColorControlProperty(0, brightness))
+        {
+            m_BrightnessTrackBar.Value = brightness.value;
+            m_BrightnessValueLabel.Text = brightness.value.ToString();
+        }
+    }
+
+    private void onRescanBtnClick(object sender, System.EventArgs args)
+    {
+        m_AppController.RescanWhiteBoard();
+        m_statusLabel.Text = "Whiteboard found";
+    }
+
+    private void onManualBtnClick(object sender, System.EventArgs args)
+    {
+        m_AppController.ManualWhiteBoard();
+        m_statusLabel.Text = "Whiteboard set by hand";
+    }
+
+    private void onSnapshotBtnClick(object sender, System.EventArgs args)
+    {
+        m_statusLabel.Text = "Saved " + System.IO.Path.GetFileName(m_AppController.TakeSnapshot());
+    }
 }

@@ -73,6 +73,22 @@ namespace FendaTraInternal
             return (true);
         }
 
+        private unsafe void initVars()
+        {
+            m_userName = "";
+            m_emailAddress = "";
+            m_appVersion = typeof(AppLicense).Assembly.GetName().Version.ToString();
+            m_hddSerialNumber = "";
+            m_hddSerialNumberLength = 0;
+            m_isExpired = true;
+            m_currentDate = DateTime.Now;
+            m_LicenseStartdateTime = DateTime.MinValue;
+            m_LicenseEndDateTime = DateTime.MinValue;
+            m_LicenseStartDateTimeUTC = 0;
+            m_LicenseEndDateTimeUTC = 0;
+            m_ApprovedDevices = null;
+        }
+
         public ValueType getLicenseStartDate()
         {
             return (m_LicenseStartdateTime);

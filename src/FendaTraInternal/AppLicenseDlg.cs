@@ -339,6 +339,30 @@ namespace FendaTraInternal
             }
         }
         
+        private void AddControls()
+        {
+            m_GeneralGroupBox = AddGroupBox(this, 10, 5, 410, 140, "[ Activation ]");
+            AddLabelControl(m_GeneralGroupBox, 10, 18, 390, 30, m_ShowNumberOfDaysRemaining ?
+                "Intelligent Zoom is licensed for " + m_NumberOfDaysRemaining + " more days." :
+                "Select the licence file to activate Intelligent Zoom.", null);
+            AddLabelControl(m_GeneralGroupBox, 10, 55, 80, 20, "License File", null);
+            m_LicenseKeyTextBox = AddTextBoxControl(m_GeneralGroupBox, 95, 55, 220, 22, m_OldLicenseFile, null, false);
+            m_BrowseBtn = AddButtonControl(m_GeneralGroupBox, 325, 54, 75, 24, "Browse", new EventHandler(onBrowseBtnClick));
+            m_ActivateNowButton = AddButtonControl(m_GeneralGroupBox, 95, 100, 100, 26, "Activate Now", new EventHandler(onActivateNowBtnClick));
+            m_CloseBtn = AddButtonControl(m_GeneralGroupBox, 215, 100, 100, 26, "Activate Later", new EventHandler(onCloseBtnClick));
+        }
+
+        /// <summary>
+        /// A licence file must pass AppLicense's file rules.
+        /// </summary>
+        private bool ValidateFile(String licenseFile)
+        {
+            using (AppLicense license = new AppLicense())
+            {
+                return license.ValidateFile(licenseFile);
+            }
+        }
+
         #endregion //PRIVATE_METHODS
     } // class AppLicenseDlg
 

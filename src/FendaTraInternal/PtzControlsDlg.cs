@@ -558,6 +558,88 @@ namespace FendaTraInternal
             }
         }
 
+        private void init()
+        {
+            const int BTN_SIZE = 40;
+            ToolTip toolTip = new ToolTip();
+            toolTip.ShowAlways = true;
+            m_MouseClickedPresetNo = -1;
+            m_SavedPresetAfterLongPress = -1;
+            PresetDataParser.get().Load();
+
+            m_zoomInButton = AddPTZButton(toolTip, 8, 8, "Zoom In", "zoomin", new MouseEventCallback(onZoomInBtnClick));
+            m_zoomOutButton = AddPTZButton(toolTip, 8, 56, "Zoom Out", "zoomout", new MouseEventCallback(onZoomOutBtnClick));
+            m_tiltUpButton = AddPTZButton(toolTip, 110, 8, "Tilt Up", "tiltup", new MouseEventCallback(onTiltUpBtnClick));
+            m_panLeftButton = AddPTZButton(toolTip, 66, 56, "Pan Left", "panleft", new MouseEventCallback(onPanLeftBtnClick));
+            m_panRightButton = AddPTZButton(toolTip, 154, 56, "Pan Right", "panright", new MouseEventCallback(onPanRightBtnClick));
+            m_tiltDownButton = AddPTZButton(toolTip, 110, 104, "Tilt Down", "tiltdown", new MouseEventCallback(onTiltDownBtnClick));
+
+            m_homeButton = new ControlEx();
+            m_homeButton.CreatePushButton(this, toolTip, 110, 56, BTN_SIZE, BTN_SIZE, "Home", "Home", "home_up", "home_dn",
+                new MouseEventCallback(onHomeBtnClick), null, null);
+
+            // Presets 1-3: a click applies, Ctrl+click or a two-second hold saves.
+            m_presetControlUIComponents = new PresetUIComponents[NUM_PRESETS];
+            for (int i = 0; i < NUM_PRESETS; ++i)
+            {
+                m_presetControlUIComponents[i] = new PresetUIComponents();
+                m_presetControlUIComponents[i].controlEx = new ControlEx();
+                m_presetControlUIComponents[i].control = m_presetControlUIComponents[i].controlEx.CreatePushButton(this, toolTip, 230 + i * (BTN_SIZE + 4), 8,
+                    BTN_SIZE, BTN_SIZE, "Preset " + (i + 1), "Preset " + (i + 1) + " (Ctrl+click or hold to save)", "preset" + (i + 1) + "_up",
+                    "preset" + (i + 1) + "_dn", new MouseEventCallback(onPresetBtnClick), new MouseUpDownEventCallback(onPresetBtnMouseUp),
+                    new MouseUpDownEventCallback(onPresetBtnMouseDown));
+            }
+
+            m_resetBtn = new ControlEx();
+            m_resetBtn.CreatePushButton(this, toolTip, 362, 8, BTN_SIZE, BTN_SIZE, "Reset", "Reset all presets", "reset_up", "reset_dn",
+                new MouseEventCallback(onResetBtnClick), null, null);
+
+            m_statusLabel = AddLabelControl(this, 230, 56, 176, 20, "", null);
+            m_statusLabel.Visible = false;
+
+            Button closeButton = new Button();
+            closeButton.Location = new Point(336, 140);
+            closeButton.Size = new Size(80, 26);
+            closeButton.Text = "Close";
+            closeButton.Click += new EventHandler(onCloseBtnClick);
+            Controls.Add(closeButton);
+        }
+
+        private ControlEx AddPTZButton(ToolTip toolTip, int x, int y, String text, String image, MouseEventCallback clickCallback)
+        {
+            ControlEx button = new ControlEx();
+            button.CreatePTZButton(this, toolTip, x, y, 40, 40, text, text, image + "_up", image + "_dn", clickCallback,
+                new MouseUpDownEventCallback(onPTZBtnMouseUp), new MouseUpDownEventCallback(onPTZBtnMouseDown), new MouseEventCallback(onPTZBtnMouseLeave));
+            return button;
+        }
+
+        /// <summary>
+        /// The camera keeps the views; config.xml lists the presets it holds.
+        /// </summary>
+        private unsafe void ApplyPreset(int presetNo)
+        {
+            if (PresetDataParser.get().doesPresetExist(presetNo))
+            {
+                FenlarioLib.VideoView_ApplyPreset(m_AppController.GetView().getVideoView(), presetNo);
+            }
+        }
+
+        private unsafe void SavePreset(int presetNo)
+        {
+            FenlarioLib.VideoView_SavePreset(m_AppController.GetView().getVideoView(), presetNo);
+            if (!PresetDataParser.get().doesPresetExist(presetNo))
+            {
+                PresetDataParser.get().addPresetToXmlFile(presetNo);
+            }
+            m_statusLabel.Text = "Preset " + (presetNo + 1) + " Saved";
+            m_statusLabel.Visible = true;
+        }
+
+        private unsafe void ResetPreset(int presetNo)
+        {
+            FenlarioLib.VideoView_ResetPreset(m_AppController.GetView().getVideoView(), presetNo);
+        }
+
         #endregion //PRIVATE_METHODS
     } // class PTZControlsDlg
 

@@ -58,6 +58,16 @@ namespace msclr.interop
             GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// A null-terminated ANSI copy of the string, freed when the context is disposed.
+        /// </summary>
+        public unsafe sbyte* marshal_as_native(string _from_object)
+        {
+            sbyte* result;
+            _clean_up_list.AddLast(new context_node_char_array(&result, _from_object));
+            return result;
+        }
+
         public class EmptyContext
         {
             public EmptyContext()
@@ -77,6 +87,12 @@ namespace msclr.interop
         /// finalizer path.
         /// </summary>
         private unsafe sbyte* _ptr;
+
+        public unsafe context_node_char_array(sbyte** _to_object, string _from_object)
+        {
+            _ptr = (sbyte*)Marshal.StringToHGlobalAnsi(_from_object).ToPointer();
+            *_to_object = _ptr;
+        }
 
         ~context_node_char_array()
         {

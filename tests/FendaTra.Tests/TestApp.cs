@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Runs the program through ApplicationMain.Run, with a test body inside its message loop.
+/// </summary>
+static class TestApp
+{
+    public static void Run(Action<AppView> body, bool cameraPresent = true)
+    {
+        Registry.CurrentUser.DeleteSubKeyTree("Software\\FendaTra", false);
+        Environment.SetEnvironmentVariable("FENDATRA_CAMERA", cameraPresent ? null : "absent");
+        Exception failure = null;
+        Timer start = new Timer { Interval = 50 };
+        start.Tick += delegate
+        {
+            start.Stop();
+            AppView view = AppView.get();
+            try { Pump(300); body(view); }
+            catch (Exception e) { failure = e; }
+            AppModel.get().SetMinimizeToTray(false);
+            view.Close();
+        };
+        start.Start();
+        Assert.Equal(0, new ApplicationMain(null).Run());
+        if (failure != null) throw new Exception("Test body failed", failure);
+    }
+
+    public static void Pump(int milliseconds)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (watch.ElapsedMilliseconds < milliseconds) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
+    public static bool Until(Func<bool> condition, int milliseconds = 5000)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!condition() && watch.ElapsedMilliseconds < milliseconds) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        return condition();
+    }
+
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    public static object Call(object target, string name, params object[] args)
+    {
+        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+    }
+
+    /// <summary>
+    /// Clicks a ControlEx button the way a user does: press, release, click.
+    /// </summary>
+    public static void Click(ControlEx control)
+    {
+        Button button = control.GetPushButton() ?? control.GetToggleButton() ?? control.GetPTZButton();
+        MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+        Call(button, "OnMouseDown", mouse);
+        Call(button, "OnMouseUp", mouse);
+        button.PerformClick();
+        Pump(50);
+    }
+
+    public static T OpenForm<T>() where T : Form
+    {
+        foreach (Form form in Application.OpenForms)
+            if (form is T && form.Visible) return (T)form;
+        return null;
+    }
+
+    public static unsafe FenlarioLib.VideoRenderWidget Video(AppView view)
+    {
+        return FenlarioLib.State<FenlarioLib.VideoRenderWidget>(view.getVideoView());
+    }
+}
