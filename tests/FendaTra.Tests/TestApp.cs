@@ -12,9 +12,9 @@ using Xunit;
 /// </summary>
 static class TestApp
 {
-    public static void Run(Action<AppView> body, bool cameraPresent = true)
+    public static void Run(Action<AppView> body, bool cameraPresent = true, bool keepSettings = false)
     {
-        Registry.CurrentUser.DeleteSubKeyTree("Software\\FendaTra", false);
+        if (!keepSettings) Registry.CurrentUser.DeleteSubKeyTree("Software\\FendaTra", false);
         Environment.SetEnvironmentVariable("FENDATRA_CAMERA", cameraPresent ? null : "absent");
         Exception failure = null;
         Timer start = new Timer { Interval = 50 };
@@ -60,12 +60,24 @@ static class TestApp
     /// </summary>
     public static void Click(ControlEx control)
     {
-        Button button = control.GetPushButton() ?? control.GetToggleButton() ?? control.GetPTZButton();
+        Click(control.GetPushButton() ?? control.GetToggleButton() ?? control.GetPTZButton());
+    }
+
+    public static void Click(Button button)
+    {
         MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
         Call(button, "OnMouseDown", mouse);
         Call(button, "OnMouseUp", mouse);
         button.PerformClick();
         Pump(50);
+    }
+
+    /// <summary>
+    /// Clicks a check box, which flips it and runs its handler.
+    /// </summary>
+    public static void Toggle(CheckBox checkBox)
+    {
+        Call(checkBox, "OnClick", EventArgs.Empty);
     }
 
     public static T OpenForm<T>() where T : Form

@@ -1,0 +1,98 @@
+using System.Windows.Forms;
+using FendaTraInternal;
+using Xunit;
+
+public class PtzTests
+{
+    static PTZControlsDlg OpenPanel(AppView view)
+    {
+        TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_PTZBtn"));
+        return TestApp.Field<PTZControlsDlg>(view.GetAppControlsDlg(), "m_PTZControlsDialog");
+    }
+
+    static void Press(ControlEx button) { TestApp.Call(button.GetPTZButton() ?? button.GetPushButton(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
+    static void Release(ControlEx button) { TestApp.Call(button.GetPTZButton() ?? button.GetPushButton(), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
+
+    [Fact]
+    public void PanelMovesThePictureAStepPerClickAndRepeatsWhileHeld()
+    {
+        TestApp.Run(view =>
+        {
+            FenlarioLib.VideoRenderWidget video = TestApp.Video(view);
+            PTZControlsDlg panel = OpenPanel(view);
+            Assert.True(view.IsPTZControlsDialogVisible());
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            Assert.Equal(1.25f, video.Zoom);
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_panRightButton"));
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_tiltDownButton"));
+            Assert.True(video.Center.X > 0.5f && video.Center.Y > 0.5f);
+
+            Press(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            TestApp.Pump(450);
+            Release(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            float held = video.Zoom;
+            Assert.True(held >= 2f);
+            TestApp.Pump(300);
+            Assert.Equal(held, video.Zoom);
+
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_homeButton"));
+            Assert.Equal(1f, video.Zoom);
+            TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_PTZBtn"));
+            Assert.False(view.IsPTZControlsDialogVisible());
+        });
+    }
+
+    [Fact]
+    public void PresetsSaveApplyAndReset()
+    {
+        TestApp.Run(view =>
+        {
+            FenlarioLib.VideoRenderWidget video = TestApp.Video(view);
+            PTZControlsDlg panel = OpenPanel(view);
+            Button preset = TestApp.Field<PresetUIComponents[]>(panel, "m_presetControlUIComponents")[0].control;
+            view.OnZoomInButton();
+            view.OnZoomInButton();
+            TestApp.Call(preset, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.True(TestApp.Until(() => TestApp.Field<Label>(panel, "m_statusLabel").Visible, 4000));
+            Assert.Equal("Preset 1 Saved", TestApp.Field<Label>(panel, "m_statusLabel").Text);
+            TestApp.Call(preset, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            preset.PerformClick();
+            Assert.Equal(1.5f, video.Zoom);
+            Assert.True(PresetDataParser.get().doesPresetExist(0));
+
+            view.OnHomeButton();
+            TestApp.Click(preset);
+            Assert.Equal(1.5f, video.Zoom);
+
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_resetBtn"));
+            TestApp.Click(preset);
+            Assert.Equal(1f, video.Zoom);
+        });
+    }
+
+    [Fact]
+    public void MovesAreRefusedWhileTheDevicesAreBusy()
+    {
+        TestApp.Run(view =>
+        {
+            PTZControlsDlg panel = OpenPanel(view);
+            TestApp.Video(view).Cam.Busy = true;
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            Assert.Equal(1f, TestApp.Video(view).Zoom);
+            TestApp.Video(view).Cam.Busy = false;
+        });
+    }
+
+    [Fact]
+    public void MouseWheelZooms()
+    {
+        TestApp.Run(view =>
+        {
+            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+            Assert.Equal(1.5f, TestApp.Video(view).Zoom);
+            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120));
+            Assert.Equal(1.25f, TestApp.Video(view).Zoom);
+        });
+    }
+}

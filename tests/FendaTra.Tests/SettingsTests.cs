@@ -1,0 +1,66 @@
+using System.Windows.Forms;
+using Xunit;
+
+public class SettingsTests
+{
+    static AppSettingsDlg OpenFromToolbar(AppView view)
+    {
+        TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_SettingsButton"));
+        return TestApp.Field<AppSettingsDlg>(view, "m_SettingsDialog");
+    }
+
+    [Fact]
+    public void OkKeepsTheOptionsAndTheSnapshotFolder()
+    {
+        TestApp.Run(view =>
+        {
+            AppSettingsDlg dialog = OpenFromToolbar(view);
+            Assert.True(dialog.Visible);
+            Assert.True(TestApp.Field<CheckBox>(dialog, "m_MinimizeToTray").Checked);
+            TestApp.Field<CheckBox>(dialog, "m_MinimizeToTray").Checked = false;
+            TestApp.Field<CheckBox>(dialog, "m_AutoLaunchWhiteBoard").Checked = true;
+            TestApp.Field<TextBox>(dialog, "m_StorageLocationTextBox").Text = "/tmp/snapshots";
+            TestApp.Toggle(TestApp.Field<CheckBox>(dialog, "m_StartWithWindowsCB"));
+            TestApp.Field<Button>(dialog, "m_okButton").PerformClick();
+
+            Assert.False(AppModel.get().GetMinimizeToTray());
+            Assert.True(AppModel.get().GetAutoLaunchWhiteBoard());
+            Assert.Equal("/tmp/snapshots", AppModel.get().GetStorageLocation());
+            Assert.True(TestApp.Field<AppController>(view, "m_AppController").IsStartWithWindows());
+            AppSettingsDlg again = OpenFromToolbar(view);
+            Assert.False(TestApp.Field<CheckBox>(again, "m_MinimizeToTray").Checked);
+            Assert.True(TestApp.Field<CheckBox>(again, "m_StartWithWindowsCB").Checked);
+            TestApp.Toggle(TestApp.Field<CheckBox>(again, "m_StartWithWindowsCB"));
+            TestApp.Field<Button>(again, "m_okButton").PerformClick();
+        });
+    }
+
+    [Fact]
+    public void CancelPutsBackAdvancedIZAndFaceBoxes()
+    {
+        TestApp.Run(view =>
+        {
+            AppSettingsDlg dialog = OpenFromToolbar(view);
+            CheckBox advancedIZ = TestApp.Field<CheckBox>(dialog, "m_EnableSoftwarePpc");
+            TestApp.Toggle(advancedIZ);
+            Assert.True(AppModel.get().GetEnableSoftwarePpc());
+            Assert.True(TestApp.Field<CheckBox>(dialog, "m_EnableBoxesOnFace").Enabled);
+            TestApp.Field<Button>(dialog, "m_cancelBtn").PerformClick();
+
+            Assert.False(AppModel.get().GetEnableSoftwarePpc());
+            Assert.False(view.GetAppControlsDlg().GetIZButton().GetToggleButton().Visible);
+        });
+    }
+
+    [Fact]
+    public void AdvancedIZShowsTheIZButtonWhenTheDialogCloses()
+    {
+        TestApp.Run(view =>
+        {
+            AppSettingsDlg dialog = OpenFromToolbar(view);
+            TestApp.Toggle(TestApp.Field<CheckBox>(dialog, "m_EnableSoftwarePpc"));
+            TestApp.Field<Button>(dialog, "m_okButton").PerformClick();
+            Assert.True(view.GetAppControlsDlg().GetIZButton().GetToggleButton().Visible);
+        });
+    }
+}
