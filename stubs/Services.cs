@@ -44,7 +44,7 @@ internal static unsafe partial class FenlarioLib
 		public void Notify(uint type)
 		{
 			if (Callback != IntPtr.Zero && !Exiting)
-				Marshal.GetDelegateForFunctionPointer<Notification>(Callback)(type, 0);
+				Marshal.GetDelegateForFunctionPointer(Callback, typeof(Notification)).DynamicInvoke(type, 0u);
 		}
 
 		/// <summary>

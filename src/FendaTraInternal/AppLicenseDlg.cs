@@ -319,10 +319,9 @@ namespace FendaTraInternal
 		
         private void onLicenseDialogTimer()
         {
-            // Unsigned subtraction; once the end time has passed the difference wraps round to a
-            // large number, and the cast to int can then come out negative, which closes the
-            // dialog. For example, with 5500 ms left n is 5.
-            int n = (int) ((m_DialogEndTime - PInvokes.timeGetTime()) / 1000);
+            // The difference is taken as signed, so once the end time has passed n is zero or
+            // negative, which closes the dialog. For example, with 5500 ms left n is 5.
+            int n = (int) (m_DialogEndTime - PInvokes.timeGetTime()) / 1000;
             if (n > 0)
                 m_CloseBtn.Text = "Activate Later";
             else

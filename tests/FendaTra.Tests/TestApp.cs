@@ -28,8 +28,16 @@ static class TestApp
             view.Close();
         };
         start.Start();
-        Assert.Equal(0, new ApplicationMain(null).Run());
+        Main = new ApplicationMain(null);
+        Assert.Equal(0, Main.Run());
         if (failure != null) throw new Exception("Test body failed", failure);
+    }
+
+    public static ApplicationMain Main;
+
+    public static AppTray Tray()
+    {
+        return Field<AppTray>(Main, "m_AppTray");
     }
 
     public static void Pump(int milliseconds)

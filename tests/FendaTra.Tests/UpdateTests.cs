@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+public class UpdateTests
+{
+    static string Feed(string file, string version)
+    {
+        string feed = Path.Combine(Path.GetTempPath(), "FendaTraFeed");
+        if (Directory.Exists(feed)) Directory.Delete(feed, true);
+        Directory.CreateDirectory(feed);
+        File.WriteAllBytes(Path.Combine(feed, "package.bin"), new byte[40000]);
+        File.WriteAllText(Path.Combine(feed, file), version + "\npackage.bin\n");
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", feed);
+        return feed;
+    }
+
+    /// <summary>
+    /// Answers the next modal dialog of type T with the button whose text is given.
+    /// </summary>
+    static void Answer<T>(string buttonText) where T : Form
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            T dialog = TestApp.OpenForm<T>();
+            if (dialog == null) return;
+            foreach (Control c in dialog.Controls)
+                if (c is Button && ((Button)c).Text.StartsWith(buttonText)) { timer.Stop(); ((Button)c).PerformClick(); }
+        };
+        timer.Start();
+    }
+
+    [Fact]
+    public void TrayUpdateDownloadsWithProgressAndLaunchesTheInstaller()
+    {
+        Feed("application.txt", "9.0.0");
+        Module1.LastShellTarget = null;
+        TestApp.Run(view =>
+        {
+            MenuItem update = TestApp.Field<NotifyIcon>(TestApp.Tray(), "notifyIcon").ContextMenu.MenuItems[2];
+            Answer<AppUpdateDlg>("Update");
+            update.PerformClick();
+            Assert.EndsWith(Path.Combine("FendaTraUpdate", "package.bin"), Module1.LastShellTarget);
+            Assert.Equal(40000, new FileInfo(Module1.LastShellTarget).Length);
+        });
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
+    }
+
+    [Fact]
+    public void CancelStopsTheDownload()
+    {
+        Feed("application.txt", "9.0.0");
+        Module1.LastShellTarget = null;
+        TestApp.Run(view =>
+        {
+            Answer<AppUpdateDlg>("Update");
+            Answer<AppUpdateProgressDlg>("Cancel");
+            view.ShowApplicationUpdateDialog(true);
+            TestApp.Pump(1500);
+            Assert.Null(Module1.LastShellTarget);
+            Assert.False(view.IsAppUpdateInProgress());
+        });
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
+    }
+
+    [Fact]
+    public void OnlyANewerVersionIsAnUpdate()
+    {
+        Feed("application.txt", "1.0.0.0");
+        TestApp.Run(view =>
+        {
+            Assert.False(view.ShowApplicationUpdateDialog(false));
+            Assert.True(view.IsCameraUpToDate());
+        });
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
+    }
+
+    [Fact]
+    public void FirmwareNoticeUpdatesTheCamera()
+    {
+        Feed("firmware.txt", "2.1.0");
+        TestApp.Run(view =>
+        {
+            FenlarioLib.Camera camera = TestApp.Video(view).Cam;
+            Assert.False(view.IsCameraUpToDate());
+            Answer<FirmwareUpdateDlg>("Update");
+            Assert.True(TestApp.Until(() => camera.FirmwareVersion == "2.1.0", 8000));
+            Assert.True(view.IsCameraUpToDate());
+        });
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
+    }
+}
