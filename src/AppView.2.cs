@@ -40,8 +40,8 @@ public partial class AppView
         m_onFirmwareUpdateNotificationPtr = Marshal.GetFunctionPointerForDelegate(m_onFirmwareUpdateNotificationDelegate);
         m_FirmwareUpdate = FenlarioLib.pcFirmwareUpdate_create(m_VideoMgr, m_onFirmwareUpdateNotificationPtr);
 
+        // The wheel over the picture reaches the form too, so one handler on the form serves both.
         this.MouseWheel += new MouseEventHandler(OnMouseWheel);
-        viewCtrl.MouseWheel += new MouseEventHandler(OnMouseWheel);
         this.LocationChanged += new EventHandler(OnLocationChanged);
         this.Resize += new EventHandler(OnResize);
         this.FormClosing += new FormClosingEventHandler(OnFormClosing);
