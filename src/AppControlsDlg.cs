@@ -766,16 +766,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
     private unsafe void onHelpBtnClick(Object sender, EventArgs args)
     {
-        string helpFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "FendaTra.html");
-        msclr.interop.marshal_context ctx = new msclr.interop.marshal_context();
-        try
-        {
-            Module1.ShellExecuteA(null, ctx.marshal_as_native("open"), ctx.marshal_as_native(helpFile), null, null, 1);
-        }
-        finally
-        {
-            ctx.Dispose();
-        }
+        Module1.ShellOpen(null, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "FendaTra.html"));
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ public partial class AppView
     private const uint FW_NOTIFICATION_DOWNLOAD_FINISHED = 2;
     private const uint FW_NOTIFICATION_DOWNLOAD_FAILED = 3;
     private const int MAX_AUTOLAUNCH_ATTEMPTS = 50;
-    private const int SW_SHOWNORMAL = 1;
 
     //--------------------------------------------------------------------------
     // InitVars
@@ -235,19 +234,9 @@ public partial class AppView
     unsafe void LaunchInstaller()
     {
         string installer = FenlarioLib.pcAutoUpdate_installerPath(m_AutoUpdate);
-        if (installer == null)
+        if (installer != null)
         {
-            return;
-        }
-
-        msclr.interop.marshal_context ctx = new msclr.interop.marshal_context();
-        try
-        {
-            Module1.ShellExecuteA(m_hWnd, ctx.marshal_as_native("open"), ctx.marshal_as_native(installer), null, null, SW_SHOWNORMAL);
-        }
-        finally
-        {
-            ctx.Dispose();
+            Module1.ShellOpen(m_hWnd, installer);
         }
     }
 

@@ -1209,4 +1209,20 @@ internal partial class Module1
 	{
 		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)p);
 	}
+
+	/// <summary>
+	/// Opens a file with the program the shell gives it.
+	/// </summary>
+	internal unsafe static void ShellOpen(HWND__* hWnd, string file)
+	{
+		msclr.interop.marshal_context ctx = new msclr.interop.marshal_context();
+		try
+		{
+			ShellExecuteA(hWnd, ctx.marshal_as_native("open"), ctx.marshal_as_native(file), null, null, 1 /* SW_SHOWNORMAL */);
+		}
+		finally
+		{
+			ctx.Dispose();
+		}
+	}
 }

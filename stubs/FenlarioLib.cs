@@ -54,14 +54,16 @@ internal static unsafe partial class FenlarioLib
 	internal class VideoRenderWidget : Control
 	{
 		public readonly Camera Cam;
+		public readonly IntPtr Manager;
 		public float Zoom = 1f;
 		public PointF Center = new PointF(0.5f, 0.5f);
 		public readonly Dictionary<int, float[]> Presets = new Dictionary<int, float[]>();
 		private static Bitmap s_Scene;
 
-		public VideoRenderWidget(Camera camera)
+		public VideoRenderWidget(Camera camera, IntPtr manager)
 		{
 			Cam = camera;
+			Manager = manager;
 			camera.View = this;
 			DoubleBuffered = true;
 			BackColor = Color.Black;
@@ -326,7 +328,7 @@ internal static unsafe partial class FenlarioLib
 	//--------------------------------------------------------------------------
 	internal static VideoView* VideoView_Create(VideoManager* mgr)
 	{
-		return New<VideoView>(new VideoRenderWidget(State<Camera>(mgr)));
+		return New<VideoView>(new VideoRenderWidget(State<Camera>(mgr), (IntPtr)mgr));
 	}
 
 	internal static void VideoView_Release(VideoView* view)
@@ -336,13 +338,7 @@ internal static unsafe partial class FenlarioLib
 
 	internal static VideoManager* VideoView_GetVideoManager(VideoView* view)
 	{
-		Camera cam = State<VideoRenderWidget>(view).Cam;
-		lock (s_Objects)
-		{
-			foreach (KeyValuePair<IntPtr, object> o in s_Objects)
-				if (o.Value == cam) return (VideoManager*)o.Key;
-		}
-		return null;
+		return (VideoManager*)State<VideoRenderWidget>(view).Manager;
 	}
 
 	internal static Control VideoView_GetVideoRenderWidget(VideoView* view)
