@@ -25,6 +25,8 @@ public partial class AppView
         InitializeComponent(viewCtrl);
         addContextMenu();
         viewCtrl.ContextMenu = this.ContextMenu;
+        // The wheel goes to the control with the focus, so the picture takes it under the pointer.
+        viewCtrl.MouseEnter += delegate { viewCtrl.Focus(); };
 
         // The handle is made here, so the timers and the second launch can reach this window.
         SetViewWnd((uint)this.Handle.ToInt32());

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using FendaTraInternal;
 using Xunit;
@@ -83,15 +85,33 @@ public class PtzTests
         });
     }
 
+    /// <summary>
+    /// As under Mono: the pointer enters the picture, and each notch goes to the focused control.
+    /// </summary>
+    static void Wheel(AppView view, int delta)
+    {
+        TestApp.Call(TestApp.Video(view), "OnMouseEnter", System.EventArgs.Empty);
+        TestApp.Pump(50);
+        Message wheel = Message.Create(System.IntPtr.Zero, 0x20A, (System.IntPtr)(delta << 16), (System.IntPtr)((10 << 16) | 10));
+        foreach (Form form in Application.OpenForms)
+            foreach (Control control in new[] { form }.Concat(Descendants(form)))
+                if (control.Focused) { wheel.HWnd = control.Handle; TestApp.Call(control, "WndProc", wheel); return; }
+    }
+
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+    }
+
     [Fact]
-    public void MouseWheelZooms()
+    public void MouseWheelOverThePictureZoomsAStepPerNotch()
     {
         TestApp.Run(view =>
         {
-            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
-            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+            Wheel(view, 120);
+            Wheel(view, 120);
             Assert.Equal(1.5f, TestApp.Video(view).Zoom);
-            view.OnMouseWheel(view, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120));
+            Wheel(view, -120);
             Assert.Equal(1.25f, TestApp.Video(view).Zoom);
         });
     }
