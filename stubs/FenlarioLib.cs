@@ -2,12 +2,16 @@
 // camera's state (colour properties, whiteboard mode and enhancements, virtual camera, IZ, face
 // boxes, presets) and paints a generated panoramic frame through a render widget, so that zoom,
 // pan, tilt, presets and the camera settings change what is shown. The camera is absent when the
-// setting FENDATRA_CAMERA is "absent".
+// setting FENDATRA_CAMERA is "absent". As a camera holds its PTZ presets in its own memory, this
+// one keeps them in a file of its own (FendaTraCamera/presets.txt in the temporary folder).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -45,7 +49,28 @@ internal static unsafe partial class FenlarioLib
 		public RectangleF Board = new RectangleF(0.56f, 0.12f, 0.3f, 0.42f);
 		public string FirmwareVersion = Environment.GetEnvironmentVariable("FENDATRA_CAMERA_FIRMWARE") ?? "1.0.0";
 		public VideoRenderWidget View;
+		public readonly Dictionary<int, float[]> Presets = new Dictionary<int, float[]>();
+		private static readonly string PresetFile = Path.Combine(Path.GetTempPath(), "FendaTraCamera", "presets.txt");
 		public void Changed() { if (View != null) View.Invalidate(); }
+
+		/// <summary>
+		/// The presets the camera held when it was last used: a line each, "preset zoom x y".
+		/// </summary>
+		public Camera()
+		{
+			if (!File.Exists(PresetFile)) return;
+			foreach (string line in File.ReadAllLines(PresetFile))
+			{
+				float[] v = Array.ConvertAll(line.Split(' '), f => float.Parse(f, CultureInfo.InvariantCulture));
+				Presets[(int)v[0]] = new[] { v[1], v[2], v[3] };
+			}
+		}
+
+		public void SavePresets()
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(PresetFile));
+			File.WriteAllLines(PresetFile, Presets.Select(p => string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}", p.Key, p.Value[0], p.Value[1], p.Value[2])));
+		}
 	}
 
 	/// <summary>
@@ -57,7 +82,6 @@ internal static unsafe partial class FenlarioLib
 		public readonly IntPtr Manager;
 		public float Zoom = 1f;
 		public PointF Center = new PointF(0.5f, 0.5f);
-		public readonly Dictionary<int, float[]> Presets = new Dictionary<int, float[]>();
 		private static Bitmap s_Scene;
 
 		public VideoRenderWidget(Camera camera, IntPtr manager)
@@ -388,20 +412,23 @@ internal static unsafe partial class FenlarioLib
 	internal static void VideoView_SavePreset(VideoView* view, int preset)
 	{
 		VideoRenderWidget w = State<VideoRenderWidget>(view);
-		w.Presets[preset] = new[] { w.Zoom, w.Center.X, w.Center.Y };
+		w.Cam.Presets[preset] = new[] { w.Zoom, w.Center.X, w.Center.Y };
+		w.Cam.SavePresets();
 	}
 
 	internal static void VideoView_ApplyPreset(VideoView* view, int preset)
 	{
 		VideoRenderWidget w = State<VideoRenderWidget>(view);
 		float[] v;
-		if (!w.Presets.TryGetValue(preset, out v)) v = new[] { 1f, 0.5f, 0.5f };
+		if (!w.Cam.Presets.TryGetValue(preset, out v)) v = new[] { 1f, 0.5f, 0.5f };
 		w.SetView(v[0], v[1], v[2]);
 	}
 
 	internal static void VideoView_ResetPreset(VideoView* view, int preset)
 	{
-		State<VideoRenderWidget>(view).Presets.Remove(preset);
+		Camera cam = State<VideoRenderWidget>(view).Cam;
+		cam.Presets.Remove(preset);
+		cam.SavePresets();
 	}
 
 	internal static Bitmap VideoView_GetFrame(VideoView* view)

@@ -44,14 +44,18 @@ public class PtzTests
         });
     }
 
+    static Button Preset1(PTZControlsDlg panel)
+    {
+        return TestApp.Field<PresetUIComponents[]>(panel, "m_presetControlUIComponents")[0].control;
+    }
+
     [Fact]
-    public void PresetsSaveApplyAndReset()
+    public void PresetsSaveApplyAndResetAcrossRestarts()
     {
         TestApp.Run(view =>
         {
-            FenlarioLib.VideoRenderWidget video = TestApp.Video(view);
             PTZControlsDlg panel = OpenPanel(view);
-            Button preset = TestApp.Field<PresetUIComponents[]>(panel, "m_presetControlUIComponents")[0].control;
+            Button preset = Preset1(panel);
             view.OnZoomInButton();
             view.OnZoomInButton();
             TestApp.Call(preset, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -59,17 +63,22 @@ public class PtzTests
             Assert.Equal("Preset 1 Saved", TestApp.Field<Label>(panel, "m_statusLabel").Text);
             TestApp.Call(preset, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             preset.PerformClick();
-            Assert.Equal(1.5f, video.Zoom);
+            Assert.Equal(1.5f, TestApp.Video(view).Zoom);
             Assert.True(PresetDataParser.get().doesPresetExist(0));
-
-            view.OnHomeButton();
-            TestApp.Click(preset);
-            Assert.Equal(1.5f, video.Zoom);
-
-            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_resetBtn"));
-            TestApp.Click(preset);
-            Assert.Equal(1f, video.Zoom);
         });
+        TestApp.Run(view =>
+        {
+            PTZControlsDlg panel = OpenPanel(view);
+            TestApp.Click(Preset1(panel));
+            Assert.Equal(1.5f, TestApp.Video(view).Zoom);
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_resetBtn"));
+        }, keepSettings: true);
+        TestApp.Run(view =>
+        {
+            view.OnZoomInButton();
+            TestApp.Click(Preset1(OpenPanel(view)));
+            Assert.Equal(1f, TestApp.Video(view).Zoom);
+        }, keepSettings: true);
     }
 
     [Fact]
