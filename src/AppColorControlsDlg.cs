@@ -38,25 +38,20 @@ internal partial class AppColorControlsDlg : Form
 		PerformLayout();
 	}
 	/// <summary>
-	/// Closing from the caption bar skips the button handlers. SC_CLOSE rolls the values back like
-	/// Cancel does, and WM_CLOSE notifies the owner view.
+	/// Closing from the caption bar skips the button handlers and sets no result (SC_CLOSE on
+	/// Windows, then WM_CLOSE; Mono sends WM_CLOSE alone): it rolls the values back like Cancel
+	/// does. WM_CLOSE notifies the owner view.
 	/// </summary>
 	protected override void WndProc( ref Message msg )
 	{
 		switch ( (int) msg.Msg )
 		{
 			case 0x10: //WM_CLOSE
-				( ( AppView ) Owner ).OnPostCloseColorSettingsDialog();
-				break;
-
-			case 0x112: //WM_SYSCOMMAND
-				IntPtr wParam = msg.WParam;
-				// 0xF060 is SC_CLOSE. Other system commands, such as move or minimize, pass
-				// through unchanged.
-				if( wParam.ToInt32() == 0xF060) //SC_CLOSE
+				if( DialogResult == DialogResult.None )
 				{
 					setOldValues();
 				}
+				( ( AppView ) Owner ).OnPostCloseColorSettingsDialog();
 				break;
 		}
 

@@ -69,12 +69,11 @@ partial class AppSettingsDlg : Form
 	{
 		switch( ( int ) msg.Msg )
 		{
-			case 0x112: //WM_SYSCOMMAND
-				IntPtr wParam = msg.WParam;
-				if( wParam.ToInt32() == 0xF060 ) //SC_CLOSE
+			case 0x10: //WM_CLOSE
+				// The caption-bar close (SC_CLOSE on Windows, then WM_CLOSE; Mono sends WM_CLOSE
+				// alone) sets no result: it rolls back like Cancel and notifies the owner.
+				if( DialogResult == DialogResult.None )
 				{
-					// The caption-bar close notifies the owner here only. Unlike the colour
-					// dialog, WM_CLOSE is not handled.
 					setOldValues();
 
 					( ( AppView ) Owner ).OnPostSettingsDialog();

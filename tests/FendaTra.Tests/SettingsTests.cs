@@ -63,4 +63,33 @@ public class SettingsTests
             Assert.True(view.GetAppControlsDlg().GetIZButton().GetToggleButton().Visible);
         });
     }
+
+    /// <summary>
+    /// The title bar's x sends WM_CLOSE with no result, as Close does here.
+    /// </summary>
+    [Fact]
+    public void TheTitleBarCloseRollsBackLikeCancel()
+    {
+        TestApp.Run(view =>
+        {
+            AppSettingsDlg dialog = OpenFromToolbar(view);
+            TestApp.Toggle(TestApp.Field<CheckBox>(dialog, "m_EnableSoftwarePpc"));
+            TestApp.Toggle(TestApp.Field<CheckBox>(dialog, "m_StartWithWindowsCB"));
+            dialog.Close();
+            Assert.False(AppModel.get().GetEnableSoftwarePpc());
+            Assert.False(TestApp.Field<AppController>(view, "m_AppController").IsStartWithWindows());
+            Assert.False(view.GetAppControlsDlg().GetIZButton().GetToggleButton().Visible);
+            view.MinimizeMainWindow();
+            view.RestoreMainWindow();
+            Assert.True(view.Visible);
+
+            TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_ColorSettingsBtn"));
+            AppColorControlsDlg colours = TestApp.Field<AppColorControlsDlg>(view, "m_ColorControlsDialog");
+            TrackBar brightness = TestApp.Field<ColorControlUIComponents[]>(colours, "m_colorControlUIComponents")[0].controlTrackBar;
+            brightness.Value = 30;
+            TestApp.Call(colours, "onTrackBarScroll", brightness, System.EventArgs.Empty);
+            colours.Close();
+            Assert.Equal(0, TestApp.Video(view).Cam.Values[0]);
+        });
+    }
 }
