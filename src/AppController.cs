@@ -38,6 +38,10 @@ public partial class AppController
             }
         }
         m_View.AddApplicationControls();
+        if (model.GetLastViewState() && model.GetLastViewPosition().Length > 0)
+        {
+            SetViewState(model.GetLastViewPosition());
+        }
     }
 
     public void SetAppTray(AppTray appTray)
@@ -259,27 +263,40 @@ public partial class AppController
     }
 
     /// <summary>
-    /// Keeps the current view in the preset's file: zoom, then the centre's x and y.
+    /// The view shown now: zoom, then the centre's x and y.
     /// </summary>
-    public unsafe void SaveWBPreset(int presetNo)
+    public unsafe string GetViewState()
     {
         float zoom, x, y;
         FenlarioLib.VideoView_GetViewState(m_View.getVideoView(), &zoom, &x, &y);
-        string fileName = WBControlsDlg.getPresetFileName(presetNo);
-        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-        File.WriteAllText(fileName, string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", zoom, x, y));
+        return string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", zoom, x, y);
     }
 
-    public unsafe bool LoadWBPreset(int presetNo)
+    public unsafe void SetViewState(string viewState)
+    {
+        string[] view = viewState.Split(' ');
+        FenlarioLib.VideoView_SetViewState(m_View.getVideoView(), float.Parse(view[0], CultureInfo.InvariantCulture),
+            float.Parse(view[1], CultureInfo.InvariantCulture), float.Parse(view[2], CultureInfo.InvariantCulture));
+    }
+
+    /// <summary>
+    /// Keeps the current view in the preset's file.
+    /// </summary>
+    public void SaveWBPreset(int presetNo)
+    {
+        string fileName = WBControlsDlg.getPresetFileName(presetNo);
+        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+        File.WriteAllText(fileName, GetViewState());
+    }
+
+    public bool LoadWBPreset(int presetNo)
     {
         string fileName = WBControlsDlg.getPresetFileName(presetNo);
         if (!File.Exists(fileName))
         {
             return false;
         }
-        string[] view = File.ReadAllText(fileName).Split(' ');
-        FenlarioLib.VideoView_SetViewState(m_View.getVideoView(), float.Parse(view[0], CultureInfo.InvariantCulture),
-            float.Parse(view[1], CultureInfo.InvariantCulture), float.Parse(view[2], CultureInfo.InvariantCulture));
+        SetViewState(File.ReadAllText(fileName));
         m_Model.setLastPresetNumber(presetNo);
         return true;
     }
@@ -372,8 +389,15 @@ public partial class AppController
         m_AppTray.ShowToast(message, warning);
     }
 
+    /// <summary>
+    /// With "Load previous video position" on, the view shown now is the one the next start shows.
+    /// </summary>
     public void ExitApplication()
     {
+        if (m_Model.GetLastViewState())
+        {
+            m_Model.SetLastViewPosition(GetViewState());
+        }
         Application.ExitThread();
     }
 }

@@ -53,6 +53,8 @@ public partial class AppModel
     public void SetMinimizeToTray(bool value) { WriteBool("MinimizeToTray", value); }
     public bool GetLastViewState() { return ReadBool("LastViewState", false); }
     public void SetLastViewState(bool value) { WriteBool("LastViewState", value); }
+    public string GetLastViewPosition() { return (string)Read("LastViewPosition", ""); }
+    public void SetLastViewPosition(string value) { Write("LastViewPosition", value); }
     public bool GetHideVirtualCameraState() { return ReadBool("HideVirtualCamera", false); }
     public void SetHideVirtualCameraState(bool value) { WriteBool("HideVirtualCamera", value); }
     public bool GetAutoLaunchWhiteBoard() { return ReadBool("AutoLaunchWhiteBoard", false); }

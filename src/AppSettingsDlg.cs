@@ -380,7 +380,9 @@ partial class AppSettingsDlg : Form
 		model.SetHideVirtualCameraState( m_HideVirtualCamera.Checked );
 		model.SetAutoLaunchWhiteBoard( m_AutoLaunchWhiteBoard.Checked );
 		model.SetToastNotification( m_ShowPanaCastNotification.Checked );
-		model.SetStorageLocation( m_StorageLocationTextBox.Text );
+		// An empty field keeps the folder in use.
+		if( m_StorageLocationTextBox.Text.Trim().Length > 0 )
+			model.SetStorageLocation( m_StorageLocationTextBox.Text );
 		model.SetEnableSoftwarePpc( m_EnableSoftwarePpc.Checked );
 		model.SetEnableBoxesOnFace( m_EnableBoxesOnFace.Checked );
 

@@ -31,8 +31,37 @@ public class SettingsTests
             Assert.False(TestApp.Field<CheckBox>(again, "m_MinimizeToTray").Checked);
             Assert.True(TestApp.Field<CheckBox>(again, "m_StartWithWindowsCB").Checked);
             TestApp.Toggle(TestApp.Field<CheckBox>(again, "m_StartWithWindowsCB"));
+            TestApp.Field<TextBox>(again, "m_StorageLocationTextBox").Text = "";
             TestApp.Field<Button>(again, "m_okButton").PerformClick();
+            Assert.Equal("/tmp/snapshots", AppModel.get().GetStorageLocation());
+            Assert.StartsWith("/tmp/snapshots", TestApp.Field<AppController>(view, "m_AppController").TakeSnapshot());
         });
+    }
+
+    static void SetLoadPreviousPosition(AppView view, bool load)
+    {
+        AppSettingsDlg dialog = OpenFromToolbar(view);
+        TestApp.Field<CheckBox>(dialog, "m_SaveLastPosition").Checked = load;
+        TestApp.Field<Button>(dialog, "m_okButton").PerformClick();
+    }
+
+    [Fact]
+    public void NextStartLoadsTheVideoPositionOnlyWhenChosen()
+    {
+        TestApp.Run(view =>
+        {
+            SetLoadPreviousPosition(view, true);
+            view.OnZoomInButton();
+            view.OnZoomInButton();
+            view.OnPanRightButton();
+        });
+        TestApp.Run(view =>
+        {
+            Assert.Equal(1.5f, TestApp.Video(view).Zoom);
+            Assert.True(TestApp.Video(view).Center.X > 0.5f);
+            SetLoadPreviousPosition(view, false);
+        }, keepSettings: true);
+        TestApp.Run(view => Assert.Equal(1f, TestApp.Video(view).Zoom), keepSettings: true);
     }
 
     [Fact]
