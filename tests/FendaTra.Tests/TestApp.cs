@@ -17,11 +17,13 @@ static class TestApp
         if (!keepSettings) Registry.CurrentUser.DeleteSubKeyTree("Software\\FendaTra", false);
         Environment.SetEnvironmentVariable("FENDATRA_CAMERA", cameraPresent ? null : "absent");
         Exception failure = null;
+        bool ran = false;
         Timer start = new Timer { Interval = 50 };
         start.Tick += delegate
         {
             start.Stop();
             AppView view = AppView.get();
+            ran = true;
             try { Pump(300); body(view); }
             catch (Exception e) { failure = e; }
             AppModel.get().SetMinimizeToTray(false);
@@ -30,6 +32,7 @@ static class TestApp
         start.Start();
         Main = new ApplicationMain(null);
         Assert.Equal(0, Main.Run());
+        Assert.True(ran, "Another instance holds the single-instance port");
         if (failure != null) throw new Exception("Test body failed", failure);
     }
 
