@@ -2,8 +2,9 @@
 // services, which read a feed folder named by the setting FENDATRA_UPDATE_FEED, and the native
 // licence check, which always refuses. The feed holds application.txt and firmware.txt, each with
 // a version on its first line and the name of a file in the feed on its second. A version newer
-// than the running program (or the camera's firmware) is an update; a download copies the file in
-// steps, reporting bytes, and then notifies.
+// than the running program (or the camera's firmware) is an update, unless the version does not
+// parse or the file is missing; a download copies the file in steps, reporting bytes, and then
+// notifies that it finished or failed.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -33,7 +34,9 @@ internal static unsafe partial class FenlarioLib
 			if (string.IsNullOrEmpty(feed) || !System.IO.File.Exists(Path.Combine(feed, feedFile)))
 				return;
 			string[] lines = System.IO.File.ReadAllLines(Path.Combine(feed, feedFile));
-			if (lines.Length > 1 && new Version(lines[0].Trim()) > current)
+			System.Version version;
+			if (lines.Length > 1 && System.Version.TryParse(lines[0].Trim(), out version) && version > current &&
+				System.IO.File.Exists(Path.Combine(feed, lines[1].Trim())))
 			{
 				Version = lines[0].Trim();
 				File = Path.Combine(feed, lines[1].Trim());
@@ -64,22 +67,32 @@ internal static unsafe partial class FenlarioLib
 			Received = 0;
 			new Thread(() =>
 			{
-				Directory.CreateDirectory(Path.GetDirectoryName(destination));
-				using (FileStream from = System.IO.File.OpenRead(File), to = System.IO.File.Create(destination))
+				bool failed = false;
+				try
 				{
-					byte[] buffer = new byte[Math.Max(1, Total / 20)];
-					int n;
-					while (!Cancelled && (n = from.Read(buffer, 0, buffer.Length)) > 0)
+					Directory.CreateDirectory(Path.GetDirectoryName(destination));
+					using (FileStream from = System.IO.File.OpenRead(File), to = System.IO.File.Create(destination))
 					{
-						to.Write(buffer, 0, n);
-						Received += n;
-						Thread.Sleep(50);
+						byte[] buffer = new byte[Math.Max(1, Total / 20)];
+						int n;
+						while (!Cancelled && (n = from.Read(buffer, 0, buffer.Length)) > 0)
+						{
+							to.Write(buffer, 0, n);
+							Received += n;
+							Thread.Sleep(50);
+						}
 					}
 				}
-				Downloading = false;
-				if (Cancelled)
+				catch (IOException)
 				{
-					System.IO.File.Delete(destination);
+					failed = true;
+				}
+				Downloading = false;
+				if (Cancelled || failed)
+				{
+					if (System.IO.File.Exists(destination)) System.IO.File.Delete(destination);
+					if (Cam != null) Cam.Busy = false;
+					if (failed) Notify(NOTIFICATION_DOWNLOAD_FAILED);
 					return;
 				}
 				Installer = destination;

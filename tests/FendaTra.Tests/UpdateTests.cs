@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -88,6 +89,23 @@ public class UpdateTests
             Answer<FirmwareUpdateDlg>("Update");
             Assert.True(TestApp.Until(() => camera.FirmwareVersion == "2.1.0", 8000));
             Assert.True(view.IsCameraUpToDate());
+        });
+        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
+    }
+
+    [Fact]
+    public void AFailedFirmwareDownloadIsToldAndFreesTheCamera()
+    {
+        string feed = Feed("firmware.txt", "2.1.0");
+        TestApp.Run(view =>
+        {
+            FenlarioLib.Camera camera = TestApp.Video(view).Cam;
+            File.Delete(Path.Combine(feed, "package.bin"));
+            Answer<FirmwareUpdateDlg>("Update");
+            // Under Mono the tray's balloon is a form that shows the message.
+            Assert.True(TestApp.Until(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "The camera's firmware could not be updated."), 8000));
+            Assert.False(camera.Busy);
+            Assert.Equal("1.0.0", camera.FirmwareVersion);
         });
         Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
     }
