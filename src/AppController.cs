@@ -356,7 +356,7 @@ public partial class AppController
     }
 
     //--------------------------------------------------------------------------
-    // Session start, notifications, exit
+    // Start with Windows, notifications, exit
     //--------------------------------------------------------------------------
     public bool IsStartWithWindows()
     {

@@ -122,6 +122,9 @@ internal static unsafe partial class FenlarioLib
 				return;
 			}
 			Bitmap scene = Scene();
+			// Below the default sharpness the room is taken at a lower resolution, so it looks softer.
+			int softness = Math.Max(0, Cam.Ranges[3, 2] - Cam.Values[3]) * 4;
+			if (softness > 0) scene = new Bitmap(scene, scene.Width / softness, scene.Height / softness);
 			RectangleF source;
 			if (Cam.WhiteBoard && Cam.DeepZoom)
 				source = new RectangleF(Cam.Board.X * scene.Width, Cam.Board.Y * scene.Height, Cam.Board.Width * scene.Width, Cam.Board.Height * scene.Height);
@@ -155,6 +158,7 @@ internal static unsafe partial class FenlarioLib
 			}
 			string state = (Cam.IZ ? "IZ " : "") + (Cam.WhiteBoard ? (Cam.DeepZoom ? "Whiteboard HD " : "Whiteboard ") : "") + (Cam.VirtualCamera ? "Virtual camera " : "") + (Cam.ManualBoard ? "Manual board " : "");
 			TextRenderer.DrawText(g, state, Font, new Point(6, 6), Color.Yellow);
+			if (softness > 0) scene.Dispose();
 		}
 
 		private ImageAttributes Colours(bool board)
@@ -230,11 +234,6 @@ internal static unsafe partial class FenlarioLib
 	internal static VideoManager* VideoManager_Create()
 	{
 		return New<VideoManager>(new Camera());
-	}
-
-	internal static void VideoManager_Release(VideoManager* mgr)
-	{
-		Free(mgr);
 	}
 
 	internal static bool VideoManager_IsDevicePresent(VideoManager* mgr)
@@ -353,11 +352,6 @@ internal static unsafe partial class FenlarioLib
 	internal static VideoView* VideoView_Create(VideoManager* mgr)
 	{
 		return New<VideoView>(new VideoRenderWidget(State<Camera>(mgr), (IntPtr)mgr));
-	}
-
-	internal static void VideoView_Release(VideoView* view)
-	{
-		Free(view);
 	}
 
 	internal static VideoManager* VideoView_GetVideoManager(VideoView* view)

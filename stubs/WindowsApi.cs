@@ -22,11 +22,6 @@ internal partial class Module1
 	private static int s_NextHandle = 0x1000;
 	[ThreadStatic] private static uint s_LastError;
 
-	/// <summary>
-	/// Where the last ShellExecuteA call pointed, for whoever watches the shell here.
-	/// </summary>
-	internal static string LastShellTarget;
-
 	internal unsafe static ulong SetTimer(HWND__* hWnd, ulong nIDEvent, uint uElapse, void* lpTimerFunc)
 	{
 		if (hWnd == null)
@@ -135,7 +130,6 @@ internal partial class Module1
 	internal unsafe static HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5)
 	{
 		string target = p2 == null ? "" : new string(p2);
-		LastShellTarget = target;
 		Console.WriteLine("ShellExecute: " + (p1 == null ? "open" : new string(p1)) + " " + target);
 		if (File.Exists("/usr/bin/xdg-open"))
 		{

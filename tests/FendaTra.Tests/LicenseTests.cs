@@ -92,9 +92,9 @@ public class LicenseTests
     {
         TestApp.Run(view =>
         {
-            TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_HelpButton"));
-            Assert.EndsWith(Path.Combine("Help", "FendaTra.html"), Module1.LastShellTarget);
-            Assert.True(File.Exists(Module1.LastShellTarget));
+            string help = TestApp.ShellTarget(() => TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_HelpButton")));
+            Assert.EndsWith(Path.Combine("Help", "FendaTra.html"), help);
+            Assert.True(File.Exists(help));
         });
     }
 }

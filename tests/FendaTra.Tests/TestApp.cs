@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -96,6 +98,20 @@ static class TestApp
         foreach (Form form in Application.OpenForms)
             if (form is T && form.Visible) return (T)form;
         return null;
+    }
+
+    /// <summary>
+    /// What the shell stand-in printed that it opens while the action ran, or null.
+    /// </summary>
+    public static string ShellTarget(Action action)
+    {
+        StringWriter output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try { action(); }
+        finally { Console.SetOut(console); }
+        Match opened = Regex.Match(output.ToString(), "ShellExecute: \\S+ (.*)");
+        return opened.Success ? opened.Groups[1].Value.Trim() : null;
     }
 
     public static unsafe FenlarioLib.VideoRenderWidget Video(AppView view)

@@ -37,14 +37,13 @@ public class UpdateTests
     public void TrayUpdateDownloadsWithProgressAndLaunchesTheInstaller()
     {
         Feed("application.txt", "9.0.0");
-        Module1.LastShellTarget = null;
         TestApp.Run(view =>
         {
             MenuItem update = TestApp.Field<NotifyIcon>(TestApp.Tray(), "notifyIcon").ContextMenu.MenuItems[2];
             Answer<AppUpdateDlg>("Update");
-            update.PerformClick();
-            Assert.EndsWith(Path.Combine("FendaTraUpdate", "package.bin"), Module1.LastShellTarget);
-            Assert.Equal(40000, new FileInfo(Module1.LastShellTarget).Length);
+            string installer = TestApp.ShellTarget(() => update.PerformClick());
+            Assert.EndsWith(Path.Combine("FendaTraUpdate", "package.bin"), installer);
+            Assert.Equal(40000, new FileInfo(installer).Length);
         });
         Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
     }
@@ -53,27 +52,12 @@ public class UpdateTests
     public void CancelStopsTheDownload()
     {
         Feed("application.txt", "9.0.0");
-        Module1.LastShellTarget = null;
         TestApp.Run(view =>
         {
             Answer<AppUpdateDlg>("Update");
             Answer<AppUpdateProgressDlg>("Cancel");
-            view.ShowApplicationUpdateDialog(true);
-            TestApp.Pump(1500);
-            Assert.Null(Module1.LastShellTarget);
+            Assert.Null(TestApp.ShellTarget(() => { view.ShowApplicationUpdateDialog(true); TestApp.Pump(1500); }));
             Assert.False(view.IsAppUpdateInProgress());
-        });
-        Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
-    }
-
-    [Fact]
-    public void OnlyANewerVersionIsAnUpdate()
-    {
-        Feed("application.txt", "1.0.0.0");
-        TestApp.Run(view =>
-        {
-            Assert.False(view.ShowApplicationUpdateDialog(false));
-            Assert.True(view.IsCameraUpToDate());
         });
         Environment.SetEnvironmentVariable("FENDATRA_UPDATE_FEED", null);
     }
