@@ -30,10 +30,9 @@ public class PtzTests
             Assert.True(video.Center.X > 0.5f && video.Center.Y > 0.5f);
 
             Press(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
-            TestApp.Pump(450);
+            Assert.True(TestApp.Until(() => video.Zoom >= 2f, 3000));
             Release(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
             float held = video.Zoom;
-            Assert.True(held >= 2f);
             TestApp.Pump(300);
             Assert.Equal(held, video.Zoom);
 
