@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-public partial class AppView
+public partial class AppView : IMessageFilter
 {
     private const uint WM_TIMER = 0x113;
     private const uint WM_SECONDARY_LAUNCH_ATTEMPT = 1025;
@@ -10,6 +10,7 @@ public partial class AppView
     private const uint FW_NOTIFICATION_DOWNLOAD_FINISHED = 2;
     private const uint FW_NOTIFICATION_DOWNLOAD_FAILED = 3;
     private const int MAX_AUTOLAUNCH_ATTEMPTS = 50;
+    private bool m_PointerOverPicture;
 
     //--------------------------------------------------------------------------
     // InitVars
@@ -25,8 +26,8 @@ public partial class AppView
         InitializeComponent(viewCtrl);
         addContextMenu();
         viewCtrl.ContextMenu = this.ContextMenu;
-        // The wheel goes to the control with the focus, so the picture takes it under the pointer.
-        viewCtrl.MouseEnter += delegate { viewCtrl.Focus(); };
+        viewCtrl.MouseEnter += delegate { m_PointerOverPicture = true; };
+        viewCtrl.MouseLeave += delegate { m_PointerOverPicture = false; };
 
         // The handle is made here, so the timers and the second launch can reach this window.
         SetViewWnd((uint)this.Handle.ToInt32());
@@ -46,7 +47,8 @@ public partial class AppView
         this.LocationChanged += new EventHandler(OnLocationChanged);
         this.Resize += new EventHandler(OnResize);
         this.FormClosing += new FormClosingEventHandler(OnFormClosing);
-        this.Disposed += delegate { m_Instance = null; };
+        Application.AddMessageFilter(this);
+        this.Disposed += delegate { m_Instance = null; Application.RemoveMessageFilter(this); };
 
         if (AppModel.get().GetAutoLaunchWhiteBoard())
         {
@@ -128,6 +130,20 @@ public partial class AppView
     //--------------------------------------------------------------------------
     // Window events
     //--------------------------------------------------------------------------
+    /// <summary>
+    /// Under Mono the wheel goes to the control with the focus, not to the one under the pointer:
+    /// a notch over the picture zooms wherever the focus is, as it does on Windows.
+    /// </summary>
+    public bool PreFilterMessage(ref Message msg)
+    {
+        if (msg.Msg != 0x20A || !m_PointerOverPicture)
+        {
+            return false;
+        }
+        OnMouseWheel(this, new MouseEventArgs(MouseButtons.None, 0, 0, 0, (short)(msg.WParam.ToInt64() >> 16)));
+        return true;
+    }
+
     void OnResize(object sender, EventArgs args)
     {
         if (this.WindowState == FormWindowState.Minimized)

@@ -1,5 +1,5 @@
-using System.Collections.Generic;
-using System.Linq;
+using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
 using FendaTraInternal;
 using Xunit;
@@ -94,21 +94,15 @@ public class PtzTests
     }
 
     /// <summary>
-    /// As under Mono: the pointer enters the picture, and each notch goes to the focused control.
+    /// Real X input: the pointer moves over the picture and turns the wheel a notch (button 4 is up,
+    /// 5 is down).
     /// </summary>
-    static void Wheel(AppView view, int delta)
+    static void Wheel(AppView view, int button)
     {
-        TestApp.Call(TestApp.Video(view), "OnMouseEnter", System.EventArgs.Empty);
-        TestApp.Pump(50);
-        Message wheel = Message.Create(System.IntPtr.Zero, 0x20A, (System.IntPtr)(delta << 16), (System.IntPtr)((10 << 16) | 10));
-        foreach (Form form in Application.OpenForms)
-            foreach (Control control in new[] { form }.Concat(Descendants(form)))
-                if (control.Focused) { wheel.HWnd = control.Handle; TestApp.Call(control, "WndProc", wheel); return; }
-    }
-
-    static IEnumerable<Control> Descendants(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        Control picture = TestApp.Video(view);
+        Point centre = picture.PointToScreen(new Point(picture.Width / 2, picture.Height / 2));
+        Process.Start("xdotool", "mousemove 0 0 mousemove " + centre.X + " " + centre.Y + " click " + button).WaitForExit();
+        TestApp.Pump(300);
     }
 
     [Fact]
@@ -116,10 +110,10 @@ public class PtzTests
     {
         TestApp.Run(view =>
         {
-            Wheel(view, 120);
-            Wheel(view, 120);
+            Wheel(view, 4);
+            Wheel(view, 4);
             Assert.Equal(1.5f, TestApp.Video(view).Zoom);
-            Wheel(view, -120);
+            Wheel(view, 5);
             Assert.Equal(1.25f, TestApp.Video(view).Zoom);
         });
     }
