@@ -26,8 +26,6 @@ public partial class AppView : IMessageFilter
         InitializeComponent(viewCtrl);
         addContextMenu();
         viewCtrl.ContextMenu = this.ContextMenu;
-        viewCtrl.MouseEnter += delegate { m_PointerOverPicture = true; };
-        viewCtrl.MouseLeave += delegate { m_PointerOverPicture = false; };
 
         // The handle is made here, so the timers and the second launch can reach this window.
         SetViewWnd((uint)this.Handle.ToInt32());
@@ -42,12 +40,15 @@ public partial class AppView : IMessageFilter
         m_onFirmwareUpdateNotificationPtr = Marshal.GetFunctionPointerForDelegate(m_onFirmwareUpdateNotificationDelegate);
         m_FirmwareUpdate = FenlarioLib.pcFirmwareUpdate_create(m_VideoMgr, m_onFirmwareUpdateNotificationPtr);
 
-        // The wheel over the picture reaches the form too, so one handler on the form serves both.
+        // The form's wheel zooms while the form has the focus. Over the picture PreFilterMessage
+        // takes the wheel first, wherever the focus is, so a notch zooms once.
         this.MouseWheel += new MouseEventHandler(OnMouseWheel);
+        viewCtrl.MouseEnter += delegate { m_PointerOverPicture = true; };
+        viewCtrl.MouseLeave += delegate { m_PointerOverPicture = false; };
+        Application.AddMessageFilter(this);
         this.LocationChanged += new EventHandler(OnLocationChanged);
         this.Resize += new EventHandler(OnResize);
         this.FormClosing += new FormClosingEventHandler(OnFormClosing);
-        Application.AddMessageFilter(this);
         this.Disposed += delegate { m_Instance = null; Application.RemoveMessageFilter(this); };
 
         if (AppModel.get().GetAutoLaunchWhiteBoard())
