@@ -38,9 +38,10 @@ public partial class AppController
             }
         }
         m_View.AddApplicationControls();
-        if (model.GetLastViewState() && model.GetLastViewPosition().Length > 0)
+        string lastView = model.GetLastViewPosition();
+        if (model.GetLastViewState() && lastView.Length > 0)
         {
-            SetViewState(model.GetLastViewPosition());
+            SetViewState(lastView);
         }
     }
 
