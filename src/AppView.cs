@@ -114,8 +114,8 @@ public partial class AppView : Form
         /* Zoom in/out with step <--> mouse wheel */
         int step = SystemInformation.MouseWheelScrollLines * args.Delta / 120;
         step /= SystemInformation.MouseWheelScrollLines;
-        // Only a positive step zooms in. Any other result takes the zoom-out branch.
-        if (step > 0)
+        // A turn of less than a notch gives a zero step; its delta still says which way to zoom.
+        if (step > 0 || (step == 0 && args.Delta > 0))
         {
             FenlarioLib.VideoView_ZoomInStep(m_mainVideoView);
         }

@@ -207,7 +207,7 @@ namespace FendaTraInternal
             if (Owner.WindowState == FormWindowState.Maximized)
             {
                 Location = Owner.Location;
-                Left = (Owner.Width / 2) - (Width / 2);
+                Left = Owner.Left + (Owner.Width / 2) - (Width / 2);
                 m_AppController.GetView().AdjustControlPositions();
             }
             else
@@ -268,10 +268,12 @@ namespace FendaTraInternal
 
         private unsafe void onPTZBtnMouseUp(Object sender, MouseEventArgs args)
         {
-            // Because of this early return, a button released while the devices are busy leaves
-            // its repeat timer running.
+            // While the devices are busy no move is sent, but a held button's repeat still stops.
             if (IsLocalPTZDisabled())
+            {
+                disableAllTimers();
                 return;
+            }
 
     IntPtr theHandle = this.Handle;
     HWND__* handle = (HWND__*)(theHandle.ToInt32());

@@ -90,6 +90,14 @@ public class PtzTests
             TestApp.Click(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
             Assert.Equal(1f, TestApp.Video(view).Zoom);
             TestApp.Video(view).Cam.Busy = false;
+
+            // A button let go while the devices are busy still stops its repeat.
+            Press(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            TestApp.Video(view).Cam.Busy = true;
+            Release(TestApp.Field<ControlEx>(panel, "m_zoomInButton"));
+            TestApp.Video(view).Cam.Busy = false;
+            TestApp.Pump(700);
+            Assert.Equal(1.25f, TestApp.Video(view).Zoom);
         });
     }
 
@@ -115,6 +123,9 @@ public class PtzTests
             Assert.Equal(1.5f, TestApp.Video(view).Zoom);
             Wheel(view, 5);
             Assert.Equal(1.25f, TestApp.Video(view).Zoom);
+            // A touchpad turns less than a notch at a time.
+            view.OnMouseWheel(null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 40));
+            Assert.Equal(1.5f, TestApp.Video(view).Zoom);
         });
     }
 }
