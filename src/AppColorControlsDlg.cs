@@ -61,11 +61,11 @@ internal partial class AppColorControlsDlg : Form
 	public void OnLocationChanged( object sender, EventArgs args )
 	{
 		// Maximized owner: the dialog starts at the owner's centre plus half its own width. For
-		// example, an owner 1000 wide and a dialog 440 wide gives 500 + 220 - 10 = 710.
+		// example, an owner 1000 wide and a dialog 440 wide gives Owner.Left + 500 + 220 - 10.
 		if( this.Owner.WindowState == FormWindowState.Maximized )
 		{
 			this.Location = this.Owner.Location;
-			this.Left = ( this.Owner.Width / 2 ) + ( this.Width / 2 ) - 10;
+			this.Left = this.Owner.Left + ( this.Owner.Width / 2 ) + ( this.Width / 2 ) - 10;
 			m_AppController.GetView().AdjustControlPositions();
 		}
 		else

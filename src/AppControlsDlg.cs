@@ -119,8 +119,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
 
     /// <summary>
-    /// Both paths end in the base dispose; the try block is empty, so disposing releases nothing
-    /// owned here beyond what the base form releases.
+    /// Both paths end in the base dispose; disposing also releases the tooltip and icon that init
+    /// made.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
@@ -128,7 +128,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         {
             try
             {
-                
+                toolTip.Dispose();
+                Icon.Dispose();
             }
             finally
             {
@@ -168,7 +169,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             Location = Owner.Location;
 
             // Center the dialog on top of the Frame dialog
-            this.Left = (Owner.Width / 2) - (this.Width / 2);
+            this.Left = Owner.Left + (Owner.Width / 2) - (this.Width / 2);
             m_AppController.GetView().AdjustControlPositions();
         }
         else

@@ -96,7 +96,7 @@ partial class AppSettingsDlg : Form
 		{
 			this.Location = this.Owner.Location;
 			// Maximized owner: the dialog is centred horizontally on the owner's width.
-			this.Left = (this.Owner.Width / 2) - (this.Width / 2);
+			this.Left = this.Owner.Left + (this.Owner.Width / 2) - (this.Width / 2);
 			m_AppController.GetView().AdjustControlPositions();
 		}
 		else
@@ -136,6 +136,7 @@ partial class AppSettingsDlg : Form
 			// Cancelling the browser leaves the current path unchanged.
 			m_StorageLocationTextBox.Text = folderBrowserDialog.SelectedPath;
 		}
+		folderBrowserDialog.Dispose();
 	}
 	private void OnEnableBoxesOnFaceClick( object sender, EventArgs args )
 	{

@@ -165,8 +165,8 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         {
             Location = Owner.Location;
             // When the owner is maximized the dialog is centered across the owner's width: with an
-            // owner 1200 wide and this dialog 426 wide, Left = 600 - 213 = 387.
-            this.Left = Owner.Width / 2 - this.Width / 2;
+            // owner 1200 wide and this dialog 426 wide, Left = Owner.Left + 600 - 213.
+            this.Left = Owner.Left + Owner.Width / 2 - this.Width / 2;
             m_AppController.GetView().AdjustControlPositions();
         }
         else
@@ -273,7 +273,8 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         string toastMessage = null;
         virtualCameraOn = m_UseAsVirtualCameraButton.getChecked();
         toastMessage = "Whiteboard streaming through FendaTra Camera is starting.To view whiteboard video, you can select FendaTra in 3rd party application.";
-        if (virtualCameraOn)
+        // Deep-zoom mode keeps the virtual camera off (ApplyVirtualCamera), so nothing is announced.
+        if (virtualCameraOn && !AppModel.get().GetDeepZoomWhiteBoardMode())
         {
             m_AppController.ShowToastNotification(toastMessage, true, false);
         }
@@ -510,6 +511,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         checkBox.Enabled = true;
         checkBox.TabStop = true;
         checkBox.Click += evtHandler;
+        toolTip.SetToolTip(checkBox, toolTipText);
 
         parent.Controls.Add(checkBox);
 
