@@ -21,6 +21,7 @@ public partial class AppTray : ApplicationContext
     private void Cleanup()
     {
         this.notifyIcon.Visible = false;
+        this.notifyIcon.Dispose();
     }
 
     public void Init()

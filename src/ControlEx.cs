@@ -39,6 +39,10 @@ public partial class ControlEx : System.IDisposable
 
     private void ReleaseResources()
     {
+        if (m_upImage != null)
+            m_upImage.Dispose();
+        if (m_downImage != null)
+            m_downImage.Dispose();
     }
 
     public void setChecked(bool @checked)

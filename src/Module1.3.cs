@@ -996,8 +996,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Buffer size in bytes for a frame of the given type; anything not matched below keeps the
-	/// two-bytes-per-pixel default. Example: 1920x1080 gives 4147200 as BGR24 and 3110400 as YV12
-	/// or RGB565. The products use int, so very large dimensions overflow before the cast to uint.
+	/// two-bytes-per-pixel default. Example: 1920x1080 gives 4147200 as BGR24, 4147200 as RGB565
+	/// and 3110400 as YV12. The products use int, so very large dimensions overflow before the cast to uint.
 	/// </summary>
 	internal unsafe static uint VideoScaler_GetFrameSize(CXcVideoScaler* scaler, int width, int height, VIDEO_FRAME_TYPE imageUtilFormat)
 	{
@@ -1010,9 +1010,8 @@ internal partial class Module1
 			result = (uint)(width * height * 3);
 			break;
 		case VIDEO_FRAME_TYPE.VIDEO_FRAME_RGB565:
-			// RGB565 is sized like a 12-bit planar frame here, width*height*3/2, the same as YV12;
-			// 640x480 gives 460800.
-			result = (uint)(width * height * 3 / 2);
+			// RGB565 packs a pixel into 2 bytes; 640x480 gives 614400.
+			result = (uint)(width * height * 2);
 			break;
 		// YYUV intentionally keeps the width*height*2 default set above.
 		case VIDEO_FRAME_TYPE.VIDEO_FRAME_YYUV:

@@ -39,6 +39,7 @@ namespace msclr.interop
                 if (disp != null)
                     disp.Dispose();
             }
+            _clean_up_list.Clear();
         }
 
         protected virtual void Dispose(bool disposing)
@@ -50,7 +51,7 @@ namespace msclr.interop
         }
 
         /// <summary>
-        /// The list is not cleared after cleanup, so disposing twice disposes every item twice.
+        /// The list is cleared after cleanup, so disposing twice frees nothing twice.
         /// </summary>
         public void Dispose()
         {
@@ -107,6 +108,7 @@ namespace msclr.interop
         private unsafe void FreeBuffer()
         {
             Module1.DeleteArray((void*)_ptr);
+            _ptr = null;
         }
 
         protected virtual void Dispose(bool disposing)
@@ -159,9 +161,11 @@ namespace msclr.interop
 
         private void FreeHandle()
         {
-            // A zero handle is skipped, so freeing is a no-op when no allocation was made.
+            // A zero handle is skipped, so freeing is a no-op when no allocation was made or it
+            // was freed already.
             if (_ip != IntPtr.Zero)
                 Marshal.FreeHGlobal(_ip);
+            _ip = IntPtr.Zero;
         }
 
         protected virtual void Dispose(bool disposing)
