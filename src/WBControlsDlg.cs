@@ -393,20 +393,12 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         strTrackBarVal = trackBarCtrl.Value.ToString();
         nTrackBarVal = int.Parse(strTrackBarVal);
 
-        // Negative values are ignored. Other values set color property 0 (brightness), update its
-        // label, then push the change.
-        if (nTrackBarVal < 0)
-        {
-        }
-        else
-        {
-            // The property is set before UpdateColorControls is called, so the update sees the new
-            // value.
-            m_AppController.SetColorControlProperty(0, nTrackBarVal);
-            m_BrightnessValueLabel.Text = strTrackBarVal;
-            m_AppController.UpdateColorControls(0);
-
-        }
+        // Sets color property 0 (brightness) over the camera's whole range, below zero too, updates
+        // its label, then pushes the change. The property is set before UpdateColorControls is
+        // called, so the update sees the new value.
+        m_AppController.SetColorControlProperty(0, nTrackBarVal);
+        m_BrightnessValueLabel.Text = strTrackBarVal;
+        m_AppController.UpdateColorControls(0);
     }
 
     private unsafe void KillPresetTimer()

@@ -77,10 +77,13 @@ public class ColorTests
         TestApp.Run(view =>
         {
             AppColorControlsDlg dialog = OpenFromToolbar(view);
-            AppController controller = TestApp.Field<AppController>(view, "m_AppController");
-            controller.SetColorControlProperty(0, 20);
-            controller.UpdateColorControls(0);
-            Assert.Equal(20, TestApp.Field<ColorControlUIComponents[]>(dialog, "m_colorControlUIComponents")[0].controlTrackBar.Value);
+            TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_WBButton"));
+            WBControlsDlg panel = TestApp.Field<WBControlsDlg>(view.GetAppControlsDlg(), "m_WBControlsDialog");
+            TrackBar slider = TestApp.Field<TrackBar>(panel, "m_BrightnessTrackBar");
+            slider.Value = -20;
+            TestApp.Call(panel, "onTrackBarScroll", slider, EventArgs.Empty);
+            Assert.Equal(-20, TestApp.Video(view).Cam.Values[0]);
+            Assert.Equal(-20, TestApp.Field<ColorControlUIComponents[]>(dialog, "m_colorControlUIComponents")[0].controlTrackBar.Value);
         });
     }
 
