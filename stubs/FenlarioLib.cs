@@ -134,16 +134,16 @@ internal static unsafe partial class FenlarioLib
 				source = new RectangleF((Center.X - 0.5f / Zoom) * scene.Width, (Center.Y - 0.5f / Zoom) * scene.Height, scene.Width / Zoom, scene.Height / Zoom);
 			Rectangle target = Fit(source.Size, new Rectangle(Point.Empty, size));
 			g.InterpolationMode = Cam.Values[3] > Cam.Ranges[3, 2] ? InterpolationMode.NearestNeighbor : InterpolationMode.HighQualityBilinear;
-			using (ImageAttributes attributes = Colours(Cam.WhiteBoard && Cam.DeepZoom))
+			using (Bitmap coloured = Colours(scene, Cam.WhiteBoard && Cam.DeepZoom))
 			{
-				g.DrawImage(scene, target, source.X, source.Y, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
+				g.DrawImage(coloured, target, source.X, source.Y, source.Width, source.Height, GraphicsUnit.Pixel);
 				if (Cam.WhiteBoard && !Cam.DeepZoom)
 				{
 					// Video + whiteboard: the board is shown beside the video, in its corner.
 					Rectangle inset = new Rectangle(target.Right - target.Width / 3 - 4, target.Bottom - target.Height / 3 - 4, target.Width / 3, target.Height / 3);
-					using (ImageAttributes board = Colours(true))
+					using (Bitmap board = Colours(scene, true))
 					{
-						g.DrawImage(scene, inset, Cam.Board.X * scene.Width, Cam.Board.Y * scene.Height, Cam.Board.Width * scene.Width, Cam.Board.Height * scene.Height, GraphicsUnit.Pixel, board);
+						g.DrawImage(board, inset, Cam.Board.X * scene.Width, Cam.Board.Y * scene.Height, Cam.Board.Width * scene.Width, Cam.Board.Height * scene.Height, GraphicsUnit.Pixel);
 					}
 					g.DrawRectangle(Pens.White, inset);
 				}
@@ -161,7 +161,12 @@ internal static unsafe partial class FenlarioLib
 			if (softness > 0) scene.Dispose();
 		}
 
-		private ImageAttributes Colours(bool board)
+		/// <summary>
+		/// The scene in the camera's colours. The colour matrix is applied here, each channel held to
+		/// 0..255, because libgdiplus wraps a channel that a matrix takes below zero (a darkened floor
+		/// turns turquoise).
+		/// </summary>
+		private Bitmap Colours(Bitmap scene, bool board)
 		{
 			float brightness = Cam.Values[0] / 255f * 2f, contrast = Cam.Values[1] / 50f, saturation = Cam.Values[2] / 64f;
 			float warmth = Cam.Auto[4] ? 0 : (Cam.Values[4] - 4600) / 4000f;
@@ -173,15 +178,28 @@ internal static unsafe partial class FenlarioLib
 			}
 			float lr = 0.3086f * (1 - saturation), lg = 0.6094f * (1 - saturation), lb = 0.082f * (1 - saturation);
 			float offset = brightness + 0.5f * (1 - contrast);
-			ColorMatrix matrix = new ColorMatrix(new float[][] {
-				new float[] { (lr + saturation) * contrast * (1 - warmth), lr * contrast, lr * contrast, 0, 0 },
-				new float[] { lg * contrast, (lg + saturation) * contrast, lg * contrast, 0, 0 },
-				new float[] { lb * contrast, lb * contrast, (lb + saturation) * contrast * (1 + warmth), 0, 0 },
-				new float[] { 0, 0, 0, 1, 0 },
-				new float[] { offset, offset, offset, 0, 1 } });
-			ImageAttributes attributes = new ImageAttributes();
-			attributes.SetColorMatrix(matrix);
-			return attributes;
+			float[][] matrix = {
+				new float[] { (lr + saturation) * contrast * (1 - warmth), lr * contrast, lr * contrast },
+				new float[] { lg * contrast, (lg + saturation) * contrast, lg * contrast },
+				new float[] { lb * contrast, lb * contrast, (lb + saturation) * contrast * (1 + warmth) } };
+			Rectangle all = new Rectangle(Point.Empty, scene.Size);
+			int[] pixels = new int[scene.Width * scene.Height];
+			BitmapData data = scene.LockBits(all, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+			Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+			scene.UnlockBits(data);
+			for (int i = 0; i < pixels.Length; i++)
+			{
+				float r = (pixels[i] >> 16 & 255) / 255f, g = (pixels[i] >> 8 & 255) / 255f, b = (pixels[i] & 255) / 255f;
+				int colour = pixels[i] & unchecked((int)0xFF000000);
+				for (int c = 0; c < 3; c++)
+					colour |= (int)Math.Max(0, Math.Min(255, (r * matrix[0][c] + g * matrix[1][c] + b * matrix[2][c] + offset) * 255)) << (16 - 8 * c);
+				pixels[i] = colour;
+			}
+			Bitmap coloured = new Bitmap(scene.Width, scene.Height, PixelFormat.Format32bppArgb);
+			data = coloured.LockBits(all, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+			Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+			coloured.UnlockBits(data);
+			return coloured;
 		}
 
 		private static Rectangle Fit(SizeF source, Rectangle area)
