@@ -106,11 +106,12 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
                 break;
 
-            // On close, both child-dialog references are cleared.
+            // On close, both child-dialog references are cleared, and the owner drops this toolbar.
             case 0x10:          //WM_CLOSE
                         
                 OnPostCloseWBDialog();
                 OnPostClosePTZDialog();
+                ((AppView)Owner).OnPostCloseAppControlsDialog();
                 break;
         }
 

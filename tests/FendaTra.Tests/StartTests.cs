@@ -15,6 +15,11 @@ public class StartTests
             Assert.True(view.GetAppControlsDlg().Top >= view.Top + view.Height - 7);
             Assert.True(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_PTZBtn").GetPushButton().Enabled);
             Assert.Equal(new[] { "Settings", "Color Controls" }, new[] { view.ContextMenu.MenuItems[0].Text, view.ContextMenu.MenuItems[1].Text });
+
+            // Alt+F4 on the toolbar closes it; the main window still moves.
+            view.GetAppControlsDlg().Close();
+            view.Left += 10;
+            Assert.Null(view.GetAppControlsDlg());
         });
     }
 
