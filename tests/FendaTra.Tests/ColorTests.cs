@@ -78,7 +78,7 @@ public class ColorTests
         {
             AppColorControlsDlg dialog = OpenFromToolbar(view);
             TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_WBButton"));
-            WBControlsDlg panel = TestApp.Field<WBControlsDlg>(view.GetAppControlsDlg(), "m_WBControlsDialog");
+            WBControlsDlg panel = WhiteboardTests.Panel(view);
             TrackBar slider = TestApp.Field<TrackBar>(panel, "m_BrightnessTrackBar");
             slider.Value = -20;
             TestApp.Call(panel, "onTrackBarScroll", slider, EventArgs.Empty);

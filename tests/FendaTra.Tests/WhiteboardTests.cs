@@ -4,7 +4,7 @@ using Xunit;
 
 public class WhiteboardTests
 {
-    static WBControlsDlg Panel(AppView view)
+    internal static WBControlsDlg Panel(AppView view)
     {
         return TestApp.Field<WBControlsDlg>(view.GetAppControlsDlg(), "m_WBControlsDialog");
     }
