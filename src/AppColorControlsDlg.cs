@@ -44,7 +44,7 @@ internal partial class AppColorControlsDlg : Form
 	/// </summary>
 	protected override void WndProc( ref Message msg )
 	{
-		switch ( (int) msg.Msg )
+		switch ( msg.Msg )
 		{
 			case 0x10: //WM_CLOSE
 				if( DialogResult == DialogResult.None )
@@ -153,7 +153,7 @@ internal partial class AppColorControlsDlg : Form
 				// flag (1 or 0) and the value either way.
 				if( !m_colorControl[i].autoEnabled )
 					m_AppController.SetColorControlProperty( i, m_colorControl[i].value );
-				m_AppController.SetColorControlPropertywithFlags( i, m_colorControl[i].autoEnabled ? 1 : 0, m_colorControl[i].value );
+				m_AppController.SetColorControlPropertyWithFlags( i, m_colorControl[i].autoEnabled ? 1 : 0, m_colorControl[i].value );
 			}
 			else
 			{
@@ -186,8 +186,7 @@ internal partial class AppColorControlsDlg : Form
 
 	private void onTrackBarScroll( object sender, EventArgs args )
 	{
-		TrackBar tb = null;
-		tb = ( TrackBar ) sender;
+		TrackBar tb = ( TrackBar ) sender;
 
 		int controlType = GetControlType( tb );
 		if( controlType == -1 )
@@ -247,7 +246,7 @@ internal partial class AppColorControlsDlg : Form
 			{
 				if( !m_colorControl[i].autoEnabled )
 					m_AppController.SetColorControlProperty( i, m_colorControl[i].value );
-				m_AppController.SetColorControlPropertywithFlags( i, m_colorControl[i].autoEnabled ? 1 : 0, m_colorControl[i].value );
+				m_AppController.SetColorControlPropertyWithFlags( i, m_colorControl[i].autoEnabled ? 1 : 0, m_colorControl[i].value );
 			}
 			else
 			{
@@ -269,10 +268,7 @@ internal partial class AppColorControlsDlg : Form
 
 	private Button AddButtonControl( AppColorControlsDlg parent, int x, int y, int width, int height, string controlText, EventHandler evtHandler )
 	{
-		Button button = null;
-
-
-		button = new Button();
+		Button button = new Button();
 		button.AutoSize = true;
 		button.Location = new Point( x, y );
 		button.Size = new Size( width, height );
@@ -422,7 +418,7 @@ internal partial class AppColorControlsDlg : Form
 		if( m_colorControlUIComponents[controlType].controlCheckBox != null )
 		{
 			m_colorControl[controlType].autoEnabled = m_colorControlUIComponents[controlType].controlCheckBox.Checked;
-			m_AppController.SetColorControlPropertywithFlags( controlType, m_colorControl[controlType].autoEnabled ? 1 : 0, newValue );
+			m_AppController.SetColorControlPropertyWithFlags( controlType, m_colorControl[controlType].autoEnabled ? 1 : 0, newValue );
 		}
 		else
 		{

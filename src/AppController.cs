@@ -28,7 +28,7 @@ public partial class AppController
         m_Model = model;
         m_SoftwarePpcEnabled = model.GetEnableSoftwarePpc();
         m_BoxesOnFaceEnabled = model.GetEnableBoxesOnFace();
-        m_View.AddListner(this);
+        m_View.AddListener(this);
         unsafe
         {
             if (IsDevicePresent() != 0)
@@ -150,10 +150,10 @@ public partial class AppController
     public unsafe void EnableSoftwarePpc(bool enable)
     {
         m_SoftwarePpcEnabled = enable;
-        EnabledBoxesonFaceEnabled(m_BoxesOnFaceEnabled);
+        EnableBoxesOnFace(m_BoxesOnFaceEnabled);
     }
 
-    public bool IsEnabledBoxesonFaceEnabled()
+    public bool IsBoxesOnFaceEnabled()
     {
         return m_BoxesOnFaceEnabled;
     }
@@ -161,7 +161,7 @@ public partial class AppController
     /// <summary>
     /// Face boxes are drawn only while advanced IZ is enabled.
     /// </summary>
-    public unsafe void EnabledBoxesonFaceEnabled(bool enable)
+    public unsafe void EnableBoxesOnFace(bool enable)
     {
         m_BoxesOnFaceEnabled = enable;
         if (IsDevicePresent() != 0)
@@ -205,7 +205,7 @@ public partial class AppController
     //--------------------------------------------------------------------------
     // Whiteboard
     //--------------------------------------------------------------------------
-    public unsafe bool IsWhiteBaordEnabled()
+    public unsafe bool IsWhiteBoardEnabled()
     {
         return IsDevicePresent() != 0 && FenlarioLib.VideoManager_IsWhiteBoardEnabled(m_View.getVideoMgr());
     }
@@ -341,7 +341,7 @@ public partial class AppController
         FenlarioLib.VideoManager_SetProperty(m_View.getVideoMgr(), controlType, 0, value);
     }
 
-    public unsafe void SetColorControlPropertywithFlags(int controlType, int flags, int value)
+    public unsafe void SetColorControlPropertyWithFlags(int controlType, int flags, int value)
     {
         FenlarioLib.VideoManager_SetProperty(m_View.getVideoMgr(), controlType, flags, value);
     }

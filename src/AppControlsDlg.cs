@@ -31,7 +31,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     {
         // Set only after every constructor step has run; if any step throws, the finally block
         // below sees false and disposes the half-built form before the exception leaves.
-        bool construtorSucessful = false;
+        bool constructorSuccessful = false;
         try
         {
             // Layout stays suspended while size, style and all child buttons are set, and is
@@ -58,8 +58,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             ShowInTaskbar = false;
 
             // Set window color
-            System.Drawing.Color nColor = Color.White;
-            BackColor = nColor;
+            BackColor = Color.White;
 
             // Initialize our components
             init();
@@ -78,11 +77,11 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
             this.ResumeLayout();
             this.PerformLayout();
-            construtorSucessful = true;
+            constructorSuccessful = true;
         }
         finally
         {
-            if (!construtorSucessful)
+            if (!constructorSuccessful)
             {
                 // Calls the base dispose directly, so the override below is bypassed when
                 // construction fails.
@@ -93,8 +92,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
     protected override void WndProc(ref Message msg)
     {
-        int wndMessage = msg.Msg;
-        switch (wndMessage)
+        switch (msg.Msg)
         {
             case 0x1:               //WM_CREATE
                 
@@ -154,8 +152,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         m_IZBtn.setEnabled(enable);
         m_PTZBtn.setEnabled(enable);
         m_ColorSettingsBtn.setEnabled(enable);
-        bool res = false;
-        return res;
+        return false;
     }
 
     /// <summary>
@@ -388,11 +385,11 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     /// </summary>
     public void changeWBControlsState()
     {
-        bool m_SW_whiteBoardDZOnButtonState = AppModel.get().GetDeepZoomWhiteBoardMode();
+        bool deepZoomMode = AppModel.get().GetDeepZoomWhiteBoardMode();
 
-        m_WBDZButton.setChecked(m_SW_whiteBoardDZOnButtonState);
+        m_WBDZButton.setChecked(deepZoomMode);
         m_WBDZButton.SetButtonImage();
-        m_WBButton.setChecked(!m_SW_whiteBoardDZOnButtonState);
+        m_WBButton.setChecked(!deepZoomMode);
         m_WBButton.SetButtonImage();
     }
 
@@ -414,7 +411,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     {
         const int BTN_XSIZE = 51;
         const int BTN_YSIZE = 54;
-        const int BTN_YSPACE = 5;
+        const int BTN_XSPACE = 5;
         const int BTN_YPOS = 7;
         int nButtonXPos;
 
@@ -448,7 +445,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         m_WBDZButton.CreateToggleButton(controlsGroupBox, toolTip, nButtonXPos,
                                               BTN_YPOS, BTN_XSIZE, BTN_YSIZE, "WhiteBoard HD", "HQ Whiteboard Only", "whiteboarddz_up",
                                               "whiteboarddz_dn", new MouseEventCallback(onWBDZBtnClick));
-        nButtonXPos += BTN_XSIZE + BTN_YSPACE;
+        nButtonXPos += BTN_XSIZE + BTN_XSPACE;
 
         // Create WB button
         m_WBButton = new ControlEx();
@@ -473,11 +470,10 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         ApplyIZ();
 
         // get boolean value of ppc-SW enable
-        bool SOFTWARE_PPC_ENABLE = false;
-        SOFTWARE_PPC_ENABLE = AppModel.get().GetEnableSoftwarePpc();
+        bool softwarePpcEnabled = AppModel.get().GetEnableSoftwarePpc();
 
         // if software ppc is disabled, set iz-button invisible
-        m_IZBtn.setVisible(SOFTWARE_PPC_ENABLE);
+        m_IZBtn.setVisible(softwarePpcEnabled);
 
         // The second group does not follow from the first; it starts at a fixed x so it stays put
         // whether or not IZ is shown.
@@ -518,7 +514,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     /// </summary>
     private void onWBBtnClick(Object sender, EventArgs args)
     {
-        if (m_AppController.IsWhiteBaordEnabled() || IsWBControlsDialogVisible())
+        if (m_AppController.IsWhiteBoardEnabled() || IsWBControlsDialogVisible())
         {
             CanLaunchWB(true);
             m_AppController.HandleIZ(true);
@@ -526,8 +522,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         else
         {
             bool isDeepZoomDownBeforeAction = false;
-            bool m_SW_whiteBoardDZOnButtonState = AppModel.get().GetDeepZoomWhiteBoardMode();
-            if (m_SW_whiteBoardDZOnButtonState)
+            bool deepZoomMode = AppModel.get().GetDeepZoomWhiteBoardMode();
+            if (deepZoomMode)
             {
                 isDeepZoomDownBeforeAction = true;
             }
@@ -549,21 +545,19 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     /// </summary>
     private void onWBDZBtnClick(Object sender, EventArgs args)
     {
-        if (m_AppController.IsWhiteBaordEnabled() || IsWBControlsDialogVisible())
+        if (m_AppController.IsWhiteBoardEnabled() || IsWBControlsDialogVisible())
         {
             CanLaunchWB(true);
             m_AppController.HandleIZ(true);
         }
         else
         {
-            bool m_SW_whiteBoardDZOnButtonState;
-
-            m_SW_whiteBoardDZOnButtonState = AppModel.get().GetDeepZoomWhiteBoardMode();
+            bool deepZoomMode = AppModel.get().GetDeepZoomWhiteBoardMode();
             
             // Set flag to indicate WB DZ state
             AppModel.get().SetDeepZoomWhiteBoardMode(true);
             m_AppController.HandleIZ(false);
-            PerformWBLaunch(m_SW_whiteBoardDZOnButtonState);
+            PerformWBLaunch(deepZoomMode);
         }
     }
     
@@ -586,9 +580,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     /// </summary>
     private void ApplyIZBtnClick(bool enable)
     {
-        bool tempEnable = enable;
 
-        if (tempEnable)
+        if (enable)
         {
             toolTip.SetToolTip(m_IZBtn.GetToggleButton(), "Turn Advance Intelligent Zoom Off");
         }
@@ -597,8 +590,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             toolTip.SetToolTip(m_IZBtn.GetToggleButton(), "Turn Advance Intelligent Zoom On");
         }
 
-        m_AppController.EnableIZ(tempEnable);
-        AppModel.get().SetIZEnabled(tempEnable);
+        m_AppController.EnableIZ(enable);
+        AppModel.get().SetIZEnabled(enable);
     }
 
     /// <summary>
@@ -606,9 +599,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
     /// </summary>
     private void ApplyActSpkrBtnClick(bool enable)
     {
-        bool tempEnable = enable;
 
-        if (tempEnable)
+        if (enable)
         {
             toolTip.SetToolTip(m_ActSpkrBtn.GetToggleButton(), "Turn Active Speaker Off");
         }
@@ -617,8 +609,8 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             toolTip.SetToolTip(m_ActSpkrBtn.GetToggleButton(), "Turn Active Speaker On");
         }
 
-        m_AppController.EnableActSpkr(tempEnable);
-        AppModel.get().SetActSpkrEnabled(tempEnable);
+        m_AppController.EnableActSpkr(enable);
+        AppModel.get().SetActSpkrEnabled(enable);
     }
 
     private void onSettingsBtnClick(Object sender, EventArgs args)
@@ -662,8 +654,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
 
     public ControlEx GetIZButton()
     {
-        ControlEx button = m_IZBtn;
-        return button;
+        return m_IZBtn;
     }
 
     private void ApplyActSpkr()
@@ -780,7 +771,7 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
         if (leave)
         {
             CollapseWhiteBoardDialog();
-            if (m_AppController.IsWhiteBaordEnabled())
+            if (m_AppController.IsWhiteBoardEnabled())
             {
                 m_AppController.EnableWhiteBoard(false);
             }

@@ -52,7 +52,7 @@ partial class AppSettingsDlg : Form
 		CancelButton = m_cancelBtn;
 
 		// IsIZSupported returns a numeric result; any nonzero value counts as licensed.
-		m_IsIZSupported = m_AppController.IsIZSupported () != 0 ? true : false ;
+		m_IsIZSupported = m_AppController.IsIZSupported () != 0;
 		// Both support flags must be read before init(), because AddIZControls uses them to pick
 		// the label text and color.
 		m_IsSystemSupported = m_AppController.IsSystemSupported();
@@ -67,7 +67,7 @@ partial class AppSettingsDlg : Form
 
 	protected override void WndProc( ref Message msg )
 	{
-		switch( ( int ) msg.Msg )
+		switch( msg.Msg )
 		{
 			case 0x10: //WM_CLOSE
 				// The caption-bar close (SC_CLOSE on Windows, then WM_CLOSE; Mono sends WM_CLOSE
@@ -124,8 +124,7 @@ partial class AppSettingsDlg : Form
 
 	private void onBrowseBtnClick( object sender, EventArgs args )
 	{
-		FolderBrowserDialog folderBrowserDialog = null;
-		folderBrowserDialog = new FolderBrowserDialog();
+		FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 		// ShowNewFolderButton is false, so the user can pick existing folders only.
 		folderBrowserDialog.Description = "Select the directory that you want to use as the default for snapshot.";
 		folderBrowserDialog.ShowNewFolderButton = false;
@@ -142,16 +141,16 @@ partial class AppSettingsDlg : Form
 	{
 		// The new state comes from flipping the controller's current state, not from the checkbox.
 		// The checkbox's AutoCheck is expected to stay in step with it.
-		bool bBoxesOnFaceEnabled = m_AppController.IsEnabledBoxesonFaceEnabled();
+		bool bBoxesOnFaceEnabled = m_AppController.IsBoxesOnFaceEnabled();
 		AppModel.get().SetEnableBoxesOnFace( !bBoxesOnFaceEnabled );
-		m_AppController.EnabledBoxesonFaceEnabled( bBoxesOnFaceEnabled == false ? true : false );
+		m_AppController.EnableBoxesOnFace( !bBoxesOnFaceEnabled );
 	}
 
 	private void OnEnableSoftwarePpcClick( object sender, EventArgs args )
 	{
 		bool bSoftwarePpc = m_AppController.IsSoftwarePpcEnabled();
 		AppModel.get().SetEnableSoftwarePpc( !bSoftwarePpc );
-		m_AppController.EnableSoftwarePpc( bSoftwarePpc == false ? true : false );
+		m_AppController.EnableSoftwarePpc( !bSoftwarePpc );
 		// Face boxes only make sense with advanced IZ, so their checkbox follows the saved
 		// software-PPC state.
 		m_EnableBoxesOnFace.Enabled = AppModel.get().GetEnableSoftwarePpc();
@@ -176,15 +175,14 @@ partial class AppSettingsDlg : Form
 		AppModel.get().SetEnableSoftwarePpc( m_OldSoftwarePpc );
 		m_AppController.EnableSoftwarePpc( m_OldSoftwarePpc );
 		AppModel.get().SetEnableBoxesOnFace( m_OldBoxesOnFace );
-		m_AppController.EnabledBoxesonFaceEnabled( m_OldBoxesOnFace );
+		m_AppController.EnableBoxesOnFace( m_OldBoxesOnFace );
 		m_AppController.SetStartWithWindows( m_OldStartWithWindows );
 		m_AppController.HideVirtualCamera( m_OldHideVirtualCamera );
 	}
 
 	private GroupBox AddGroupBox( Control parent, int x, int y, int width, int height, string controlText )
 	{
-		GroupBox groupBox = null;
-		groupBox = new GroupBox();
+		GroupBox groupBox = new GroupBox();
 
 		groupBox.Location = new Point( x, y );
 		groupBox.Size = new Size( width, height );
@@ -197,8 +195,7 @@ partial class AppSettingsDlg : Form
 
 	private Label AddLabelControl( Control parent, int x, int y, int width, int height, string controlText, EventHandler evtHandler )
 	{
-		Label labelControl = null;
-		labelControl = new Label();
+		Label labelControl = new Label();
 		labelControl.AutoSize = false;
 		labelControl.Location = new Point( x, y );
 		labelControl.Size = new Size( width, height );
@@ -216,8 +213,7 @@ partial class AppSettingsDlg : Form
 	/// </summary>
 	private Label AddLabelControl( Control parent, int x, int y, int width, int height, bool valid, string controlText, EventHandler evtHandler )
 	{
-		Label labelControl = null;
-		labelControl = new Label();
+		Label labelControl = new Label();
 		labelControl.AutoSize = false;
 		labelControl.Location = new Point( x, y );
 		labelControl.Size = new Size( width, height );
@@ -235,9 +231,7 @@ partial class AppSettingsDlg : Form
 	/// </summary>
 	private Button AddButtonControl( Control parent, int x, int y, int width, int height, string controlText, EventHandler evtHandler )
 	{
-		Button button = null;
-
-		button = new Button();
+		Button button = new Button();
 		button.AutoSize = true;
 		button.Location = new Point( x, y );
 		button.Size = new Size( width, height );
@@ -251,9 +245,7 @@ partial class AppSettingsDlg : Form
 
 	private CheckBox AddCheckBoxControl( Control parent, int x, int y, int width, int height, bool controlStatus, string controlText, EventHandler evtHandler )
 	{
-		CheckBox controlObj = null;
-
-		controlObj = new CheckBox();
+		CheckBox controlObj = new CheckBox();
 		controlObj.Location = new Point( x, y );
 		// MinimumSize keeps the requested size as a floor while AutoSize grows the control to fit
 		// its text.
@@ -272,9 +264,7 @@ partial class AppSettingsDlg : Form
 
 	private RadioButton AddRadioButtonControl( Control parent, int x, int y, int width, int height, bool controlStatus, string controlText, EventHandler evtHandler )
 	{
-		RadioButton controlObj = null;
-
-		controlObj = new RadioButton();
+		RadioButton controlObj = new RadioButton();
 		controlObj.Location = new Point( x, y );
 		controlObj.MinimumSize = new Size( width, height );
 		controlObj.Size = new Size( width, height );
@@ -334,11 +324,11 @@ partial class AppSettingsDlg : Form
 		m_EnableBoxesOnFace = AddCheckBoxControl( m_IntelligentZoomBox, 10, 40, 80, 13, AppModel.get().GetEnableSoftwarePpc(), "Show boxes on faces", new EventHandler( OnEnableBoxesOnFaceClick ) );
 		m_EnableBoxesOnFace.Checked = AppModel.get().GetEnableBoxesOnFace();
 
-		string textMsg0 = m_IsIZSupported ? "License Detected" : "License Not Detected";
-		Label lic = AddLabelControl( m_IntelligentZoomBox, 25, 60, 200, 13, m_IsIZSupported, textMsg0, null );
+		string licenseText = m_IsIZSupported ? "License Detected" : "License Not Detected";
+		AddLabelControl( m_IntelligentZoomBox, 25, 60, 200, 13, m_IsIZSupported, licenseText, null );
 
-		string textMsg1 = m_IsSystemSupported ? "Intelligent Zoom 2.0 Supported" : "Intelligent Zoom 2.0 Requires Intel Gen. 6 Processor and 4GB RAM";
-		Label sys = AddLabelControl( m_IntelligentZoomBox, 25, 77, 340, 13, m_IsSystemSupported, textMsg1, null );
+		string systemText = m_IsSystemSupported ? "Intelligent Zoom 2.0 Supported" : "Intelligent Zoom 2.0 Requires Intel Gen. 6 Processor and 4GB RAM";
+		AddLabelControl( m_IntelligentZoomBox, 25, 77, 340, 13, m_IsSystemSupported, systemText, null );
 	}
 
 	// The settings that apply at once, as they were when the dialog opened

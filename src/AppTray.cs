@@ -77,9 +77,9 @@ public partial class AppTray : ApplicationContext
     // Dispose
     //--------------------------------------------------------------------------
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // The finally block makes the base context dispose even if hiding the icon throws.
             try

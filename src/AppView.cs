@@ -62,9 +62,9 @@ public partial class AppView : Form
     }
 
     //--------------------------------------------------------------------------
-    // AddListner
+    // AddListener
     //--------------------------------------------------------------------------
-    public void AddListner(AppController appController)
+    public void AddListener(AppController appController)
     {
         m_AppController = appController;
     }
@@ -168,7 +168,6 @@ public partial class AppView : Form
         // The flag is set before the modal dialog opens, so a notification arriving during
         // ShowDialog cannot open a second one.
         m_IsShowingFirmwareUpdateDialog = 1;
-        HWND__* appWnd = AppModel.get().GetAppHWND();
         m_FirmwareUpdateDlg = new FirmwareUpdateDlg(this, FIRMWARE_UPDATE_TIMEOUT /* seconds */);
 
         // ShowDialog blocks until the user answers. The download starts only when the dialog ends
@@ -288,8 +287,7 @@ public partial class AppView : Form
     public void OnPostSettingsDialog()
     {       
         /* Enable or disable IZ button based on model */
-        bool shouldEnableIZ = false;
-        shouldEnableIZ = AppModel.get().GetEnableSoftwarePpc();
+        bool shouldEnableIZ = AppModel.get().GetEnableSoftwarePpc();
         if (m_AppControlsDialog != null)
         {
             m_AppControlsDialog.GetIZButton().setVisible(shouldEnableIZ);
@@ -482,8 +480,7 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------
     public int AppControlsDialogHeight()
     {
-        int height = m_AppControlsDialog.Height;
-        return height;
+        return m_AppControlsDialog.Height;
     }
 
     //--------------------------------------------------------------------------
@@ -491,8 +488,7 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------
     public int WBControlsDialogHeight()
     {
-        int height = m_AppControlsDialog.WBControlsDialogHeight();
-        return height;
+        return m_AppControlsDialog.WBControlsDialogHeight();
     }
 
     //--------------------------------------------------------------------------
@@ -500,8 +496,7 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------
     public int PTZControlsDialogHeight()
     {
-        int height = m_AppControlsDialog.PTZControlsDialogHeight();
-        return height;
+        return m_AppControlsDialog.PTZControlsDialogHeight();
     }
 
     //--------------------------------------------------------------------------
@@ -754,21 +749,15 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------
     void addContextMenu() 
     {
-        ContextMenu context_menu = null;
-        MenuItem separator;
-        MenuItem item = null;
-        separator = null;
+        ContextMenu context_menu = new ContextMenu();
 
-        context_menu = new ContextMenu();
-
-        item = new MenuItem("Settings");
+        MenuItem item = new MenuItem("Settings");
         item.Click += new EventHandler(OnSettingsShowClick);
         context_menu.MenuItems.Add(item);
 
-        // Despite the variable name, this is the Color Controls menu entry, not a separator.
-        separator = new MenuItem("Color Controls");
-        separator.Click += new EventHandler(OnColorControlsShowClick);
-        context_menu.MenuItems.Add(separator);
+        MenuItem colorControlsItem = new MenuItem("Color Controls");
+        colorControlsItem.Click += new EventHandler(OnColorControlsShowClick);
+        context_menu.MenuItems.Add(colorControlsItem);
 
         this.ContextMenu = context_menu;
     }
@@ -835,22 +824,21 @@ public partial class AppView : Form
             // The download starts before the modal progress dialog opens. The timer drives the
             // progress updates while ShowDialog blocks.
             FenlarioLib.pcAutoUpdate_downloadApplicationUpdateAsync(m_AutoUpdate);
-            ulong AppProgressTimer;
             HWND__* appWnd = AppModel.get().GetAppHWND();
-            AppProgressTimer = Module1.SetTimer(appWnd, (ulong)ID_APP_UPDATE_TIMER, APP_UPDATE_TIMEOUT, null);
+            ulong progressTimer = Module1.SetTimer(appWnd, ID_APP_UPDATE_TIMER, APP_UPDATE_TIMEOUT, null);
             m_AppUpdateProgressDlg = new AppUpdateProgressDlg(this);
             // Cancelling both stops the timer and cancels the download. Both paths stop the timer
             // and return true.
             if (m_AppUpdateProgressDlg.ShowDialog() == DialogResult.Cancel)
             {               
-                Module1.KillTimer((HWND__*)this.Handle.ToInt32(), AppProgressTimer);
+                Module1.KillTimer((HWND__*)this.Handle.ToInt32(), progressTimer);
                 FenlarioLib.pcAutoUpdate_cancelDownloadApplicationUpdateAsync(m_AutoUpdate);
                 m_AppUpdateProgressDlg = null;
                 return true;
             }
             else
             {               
-                Module1.KillTimer((HWND__*)this.Handle.ToInt32(), AppProgressTimer);
+                Module1.KillTimer((HWND__*)this.Handle.ToInt32(), progressTimer);
                 m_AppUpdateProgressDlg = null;
             }
         }
@@ -914,10 +902,10 @@ public partial class AppView : Form
     // Dispose
     //--------------------------------------------------------------------------
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
         // The finally block makes the base form dispose even if the view cleanup throws.
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -995,9 +983,7 @@ public partial class AppView : Form
     {
       get
       {
-	    CreateParams Params = null;
-        
-	    Params = base.CreateParams;
+	    CreateParams Params = base.CreateParams;
 	    // Clears that one style bit from the base window style and leaves every other bit
 	    // unchanged.
 	    Params.Style = Params.Style & ~0x02000000 ;
@@ -1036,9 +1022,7 @@ public partial class AppView : Form
 		
         this.Text = "FendaTra";
 
-        string appIconPathString;
-        appIconPathString = Module1.getAppIconPath();
-        this.Icon = new Icon(appIconPathString);
+        this.Icon = new Icon(Module1.getAppIconPath());
 
         this.HelpButton = true;
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;   //Fixed border
@@ -1052,14 +1036,10 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------	
     public Image GetImageResource(string name)
     {
-        System.Resources.ResourceManager rm;
-        System.Reflection.Assembly currentAssembly = null;
-           
-        rm = null;
         // The resource manager is built on each call, and a missing name yields null from
         // GetObject.
-        currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-        rm = new System.Resources.ResourceManager("FendaTra.xc", currentAssembly);
+        System.Reflection.Assembly currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+        System.Resources.ResourceManager rm = new System.Resources.ResourceManager("FendaTra.xc", currentAssembly);
         return ((Image)rm.GetObject(name));
     }
 
@@ -1068,12 +1048,8 @@ public partial class AppView : Form
     //--------------------------------------------------------------------------	
     public Icon GetIconResource(string name)
     {
-        System.Resources.ResourceManager rm;
-        System.Reflection.Assembly currentAssembly = null;
-
-        rm = null;
-        currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-        rm = new System.Resources.ResourceManager("FendaTra.xc", currentAssembly);
+        System.Reflection.Assembly currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+        System.Resources.ResourceManager rm = new System.Resources.ResourceManager("FendaTra.xc", currentAssembly);
         return ((Icon)rm.GetObject(name));
     }
 

@@ -61,9 +61,7 @@ partial class ApplicationMain : IDisposable
     unsafe private void SendMessageToAppInstance()
     {
         // send a message to the existing UI instance		
-        HWND__* appWnd;
-
-        appWnd = m_AppModel.GetAppHWND();
+        HWND__* appWnd = m_AppModel.GetAppHWND();
 
         if (appWnd != null)
         {

@@ -53,9 +53,7 @@ public partial class ControlEx : System.IDisposable
 
     public bool getChecked()
     {
-        bool retValue = m_Checked;
-
-        return retValue;
+        return m_Checked;
     }
 
     public void setEnabled(bool enableButton)
@@ -70,14 +68,14 @@ public partial class ControlEx : System.IDisposable
             m_ptzButton.Enabled = enableButton;
     }
 
-    public void setVisible(bool enableButton)
+    public void setVisible(bool visible)
     {
         if (m_controlType == ControlType.CONTROL_NORMALBUTTON)
-            m_pushButton.Visible = enableButton;
+            m_pushButton.Visible = visible;
         else if (m_controlType == ControlType.CONTROL_TOGGLEBUTTON)
-            m_toggleButton.Visible = enableButton;
+            m_toggleButton.Visible = visible;
         else if (m_controlType == ControlType.CONTROL_PTZBUTTON)
-            m_ptzButton.Visible = enableButton;
+            m_ptzButton.Visible = visible;
     }
 
     public System.Windows.Forms.Button CreatePushButton(System.Windows.Forms.Control parent, System.Windows.Forms.ToolTip toolTip, int x, int y, int width, int height, string controlText, string toolTipText, string upImage, string downImage, MouseEventCallback mouseClickCallback
@@ -262,24 +260,17 @@ public partial class ControlEx : System.IDisposable
 
     public System.Windows.Forms.Button GetPushButton()
     {
-        System.Windows.Forms.Button pRetVal = m_pushButton;
-
-        return pRetVal;
+        return m_pushButton;
     }
 
     public System.Windows.Forms.Button GetToggleButton()
     {
-        System.Windows.Forms.Button pRetVal = m_toggleButton;
-
-        return pRetVal;
+        return m_toggleButton;
     }
 
     public System.Windows.Forms.Button GetPTZButton()
     {
-        System.Windows.Forms.Button pRetVal = m_ptzButton;
-
-
-        return pRetVal;
+        return m_ptzButton;
     }
 
     public void SetButtonImage()
@@ -305,9 +296,7 @@ public partial class ControlEx : System.IDisposable
         // that.
         if (m_controlType == ControlType.CONTROL_TOGGLEBUTTON)
         {
-            int checkedInt = System.Convert.ToInt32(m_Checked);
-
-            m_Checked = checkedInt == 0 ? true : false;
+            m_Checked = !m_Checked;
         }
 
         if (m_mouseClickCallback != null)

@@ -34,7 +34,7 @@ public partial class PresetDataParser :IDisposable
 
     public void Load()
     {
-        CreateXMlFile(m_PTZConfigFile);
+        CreateXmlFile(m_PTZConfigFile);
     }
 
     public void Save()
@@ -60,7 +60,7 @@ public partial class PresetDataParser :IDisposable
     /// rebuilt with six default presets. The directory is checked with File.Exists, which is false
     /// for directories, so creation is attempted every time.
     /// </summary>
-    public unsafe void CreateXMlFile(string filename)
+    public unsafe void CreateXmlFile(string filename)
     {
         XmlDocument configXMLDocument = null;
         if (File.Exists(filename) && FileSize(filename) > 0)
@@ -80,8 +80,8 @@ public partial class PresetDataParser :IDisposable
 
                 XmlNode node;
                 configXMLDocument = new XmlDocument();
-                XmlNode pden = configXMLDocument.CreateXmlDeclaration("1.0", "UTF-8", null);
-                configXMLDocument.AppendChild(pden);
+                XmlNode declaration = configXMLDocument.CreateXmlDeclaration("1.0", "UTF-8", null);
+                configXMLDocument.AppendChild(declaration);
 
                 node = configXMLDocument.CreateElement("Camera_Settings");
                 configXMLDocument.AppendChild(node);
@@ -177,14 +177,14 @@ public partial class PresetDataParser :IDisposable
 
         while (textReader.Read())
         {
-            System.Xml.XmlNodeType nType = textReader.NodeType;
-            if (nType == XmlNodeType.Element) // The node is an element.
+            System.Xml.XmlNodeType nodeType = textReader.NodeType;
+            if (nodeType == XmlNodeType.Element) // The node is an element.
             {
                 nodeName = textReader.Name;
                 continue;
             }
 
-            if (nType != XmlNodeType.Text)
+            if (nodeType != XmlNodeType.Text)
                 continue; // Skip this iteration
             
             if (nodeName == "preset_id")

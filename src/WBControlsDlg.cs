@@ -66,9 +66,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     protected override void WndProc(ref System.Windows.Forms.Message msg)
     {
-        int nMessage = msg.Msg;
-
-        switch (nMessage)
+        switch (msg.Msg)
         {
 
             case 0x0001: // WM_CREATE
@@ -136,14 +134,12 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         m_RescanButton.GetPushButton().Enabled = enable;
         m_ManualButton.GetPushButton().Enabled = enable;
         m_SnapshotButton.GetPushButton().Enabled = enable;
-        m_ContrastEhnacementButton.GetToggleButton().Enabled = enable;
+        m_ContrastEnhancementButton.GetToggleButton().Enabled = enable;
         m_MSWBEnhancementButton.GetToggleButton().Enabled = enable;
         m_UseAsVirtualCameraButton.GetToggleButton().Enabled = enable;
 
         // Always returns false, whatever enable is.
-        bool retValue = false;
-
-        return retValue;
+        return false;
     }
 
     // User has chosen to close the dialog.
@@ -171,9 +167,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         }
         else
         {
-            System.Drawing.Point ptNewLocation = Owner.Location;
-
-            Location = ptNewLocation;
+            Location = Owner.Location;
             this.Left = Owner.Left;
             m_AppController.GetView().AdjustControlPositions();
         }
@@ -181,9 +175,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     public bool isWhiteBoardEnabled()
     {
-        bool enable = true;
-
-        return enable;
+        return true;
     }
 
     private void onCloseBtnClick(object sender, System.EventArgs args)
@@ -250,7 +242,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         if (m_MSWBEnhancementButton.getChecked())
             ApplyMSWBEnhancement(false, true);
 
-        ApplyContrastEnhancement(m_ContrastEhnacementButton.getChecked(), true);
+        ApplyContrastEnhancement(m_ContrastEnhancementButton.getChecked(), true);
     }
 
     private void onMSWBEnhancementBtnClick(object sender, System.EventArgs args)
@@ -261,7 +253,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
         // Same exclusivity as the contrast handler: turn contrast off before applying whiteboard
         // enhancement.
-        if (m_ContrastEhnacementButton.getChecked())
+        if (m_ContrastEnhancementButton.getChecked())
             ApplyContrastEnhancement(false, true);
 
         ApplyMSWBEnhancement(m_MSWBEnhancementButton.getChecked(), true);
@@ -269,10 +261,8 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     private void onUseAsVirtualCameraBtnClick(object sender, System.EventArgs args)
     {
-        bool virtualCameraOn;
-        string toastMessage = null;
-        virtualCameraOn = m_UseAsVirtualCameraButton.getChecked();
-        toastMessage = "Whiteboard streaming through FendaTra Camera is starting.To view whiteboard video, you can select FendaTra in 3rd party application.";
+        bool virtualCameraOn = m_UseAsVirtualCameraButton.getChecked();
+        string toastMessage = "Whiteboard streaming through FendaTra Camera is starting.To view whiteboard video, you can select FendaTra in 3rd party application.";
         // Deep-zoom mode keeps the virtual camera off (ApplyVirtualCamera), so nothing is announced.
         if (virtualCameraOn && !AppModel.get().GetDeepZoomWhiteBoardMode())
         {
@@ -287,13 +277,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
                                                              string controlName, string controlText,
                                                              System.EventHandler evtHandler, ref System.Windows.Forms.Label ctrlValueLabel)
     {
-        System.Windows.Forms.TrackBar trackBarCtrl = null;
-        System.Windows.Forms.Label ctrlValue = null;
-        trackBarCtrl = null;
-        ctrlValue = null;
-
-        System.Windows.Forms.Label ctrlName = null;
-        ctrlName = new System.Windows.Forms.Label();
+        System.Windows.Forms.Label ctrlName = new System.Windows.Forms.Label();
 
         ctrlName.AutoSize = true;
 
@@ -305,7 +289,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         ctrlName.Enabled = true;
         ctrlName.TabStop = false;
 
-        trackBarCtrl = new System.Windows.Forms.TrackBar();
+        System.Windows.Forms.TrackBar trackBarCtrl = new System.Windows.Forms.TrackBar();
         trackBarCtrl.Size = new System.Drawing.Size(200, 20);
         trackBarCtrl.Location = new System.Drawing.Point(x + 90, y);
         trackBarCtrl.Orientation = System.Windows.Forms.Orientation.Horizontal;
@@ -321,7 +305,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         trackBarCtrl.Scroll += (evtHandler);
 
 
-        ctrlValue = new System.Windows.Forms.Label();
+        System.Windows.Forms.Label ctrlValue = new System.Windows.Forms.Label();
 
         ctrlValue.AutoSize = true;
 
@@ -348,8 +332,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
     private System.Windows.Forms.Label AddLabelControl(WBControlsDlg parent, int x, int y, int width, int height, string controlText,
                                                        System.EventHandler evtHandler)
     {
-        System.Windows.Forms.Label label = null;
-        label = new System.Windows.Forms.Label();
+        System.Windows.Forms.Label label = new System.Windows.Forms.Label();
 
         label.AutoSize = false;
 
@@ -366,8 +349,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
     private System.Windows.Forms.Label AddLabelControl(System.Windows.Forms.Control parent, int x, int y, int width, int height,
                                                        string controlText, System.EventHandler evtHandler)
     {
-        System.Windows.Forms.Label label = null;
-        label = new System.Windows.Forms.Label();
+        System.Windows.Forms.Label label = new System.Windows.Forms.Label();
 
         label.AutoSize = false;
 
@@ -385,19 +367,13 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     private void onTrackBarScroll(object sender, System.EventArgs args)
     {
-        string strTrackBarVal = null;
-        int nTrackBarVal;
-        System.Windows.Forms.TrackBar trackBarCtrl = null;
-        strTrackBarVal = null;
-        trackBarCtrl = (System.Windows.Forms.TrackBar)sender;
-        strTrackBarVal = trackBarCtrl.Value.ToString();
-        nTrackBarVal = int.Parse(strTrackBarVal);
+        int nTrackBarVal = ((System.Windows.Forms.TrackBar)sender).Value;
 
         // Sets color property 0 (brightness) over the camera's whole range, below zero too, updates
         // its label, then pushes the change. The property is set before UpdateColorControls is
         // called, so the update sees the new value.
         m_AppController.SetColorControlProperty(0, nTrackBarVal);
-        m_BrightnessValueLabel.Text = strTrackBarVal;
+        m_BrightnessValueLabel.Text = nTrackBarVal.ToString();
         m_AppController.UpdateColorControls(0);
     }
 
@@ -414,17 +390,13 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     internal static string getPresetFileName(int presetNo)
     {
-        string filePath, fileName;
-        string fn = null;
-        filePath = null;
-        fileName = null;
+        string fileName;
         // Preset files live in the application's folder under CommonApplicationData. Deep-zoom and
         // normal modes use separate files, so preset 2 is "_WBDZPOS_2.wdt" in deep zoom and
         // "_WBPOS_2.wdt" otherwise.
-        fn = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) +
+        string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) +
             "\\FendaTra";
 
-        string retFileName;
         bool wbDeepZoom = AppModel.get().GetDeepZoomWhiteBoardMode();
 
         if (wbDeepZoom == true)
@@ -432,33 +404,16 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         else
             fileName = "\\" + "_WBPOS_" + presetNo + ".wdt";
 
-        filePath = fn + fileName;
-        retFileName = filePath;
-
-        return retFileName;
+        return folder + fileName;
     }
 
     private bool isPresetFilePresent(int presetNo)
     {
-        bool retValue;
-        string filePath = null;
-        filePath = getPresetFileName(presetNo);
-
-        if (!System.IO.File.Exists(filePath))
-        {
-            retValue = false;
-        }
-        else
-        {
-            retValue = true;
-        }
-
-        return retValue;
+        return System.IO.File.Exists(getPresetFileName(presetNo));
     }
 
     private void SavePreset(int presetNo)
     {
-        VideoManager pVideoMgr = m_AppController.GetVideoMgr();
         m_AppController.SaveWBPreset(presetNo);
     }
 
@@ -490,9 +445,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
     private System.Windows.Forms.CheckBox AddCheckBoxControl(System.Windows.Forms.Control parent, System.Windows.Forms.ToolTip toolTip, int x,
                                                              int y, int width, int height, string controlText, string toolTipText, System.EventHandler evtHandler)
     {
-        System.Windows.Forms.CheckBox checkBox = null;
-
-        checkBox = new System.Windows.Forms.CheckBox();
+        System.Windows.Forms.CheckBox checkBox = new System.Windows.Forms.CheckBox();
 
         checkBox.Location = new System.Drawing.Point(x, y);
         checkBox.MinimumSize = new System.Drawing.Size(width, height);
@@ -550,7 +503,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
     private ControlEx m_ManualButton;
     private ControlEx m_SnapshotButton;
     private System.Windows.Forms.Button m_CloseButton;
-    private ControlEx m_ContrastEhnacementButton;
+    private ControlEx m_ContrastEnhancementButton;
     private ControlEx m_MSWBEnhancementButton;
     private ControlEx m_UseAsVirtualCameraButton;
     private System.Windows.Forms.CheckBox m_SavePositionButton;
@@ -606,9 +559,9 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
             new MouseEventCallback(onSnapshotBtnClick), null, null);
         x += BTN_SIZE + 16;
 
-        m_ContrastEhnacementButton = new ControlEx();
-        m_ContrastEhnacementButton.setChecked(false);
-        m_ContrastEhnacementButton.CreateToggleButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Contrast", "Contrast Enhancement", "contrast_up",
+        m_ContrastEnhancementButton = new ControlEx();
+        m_ContrastEnhancementButton.setChecked(false);
+        m_ContrastEnhancementButton.CreateToggleButton(this, toolTip, x, 8, BTN_SIZE, BTN_SIZE, "Contrast", "Contrast Enhancement", "contrast_up",
             "contrast_dn", new MouseEventCallback(onContrastEnhancementBtnClick));
         x += BTN_SIZE + 4;
         m_MSWBEnhancementButton = new ControlEx();
@@ -649,7 +602,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
         {
             return false;
         }
-        ApplyContrastEnhancement(m_ContrastEhnacementButton.getChecked(), true);
+        ApplyContrastEnhancement(m_ContrastEnhancementButton.getChecked(), true);
         ApplyMSWBEnhancement(m_MSWBEnhancementButton.getChecked(), true);
         ApplyVirtualCamera(AppModel.get().GetWBAppMode(), true);
         return true;
@@ -665,7 +618,7 @@ internal partial class WBControlsDlg : System.Windows.Forms.Form
 
     private void ApplyContrastEnhancement(bool enable, bool sendCommandImmediately)
     {
-        m_ContrastEhnacementButton.setChecked(enable);
+        m_ContrastEnhancementButton.setChecked(enable);
         if (sendCommandImmediately)
         {
             m_AppController.SetContrastEnhancement(enable);

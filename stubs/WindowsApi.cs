@@ -1,4 +1,4 @@
-// Stand-in for the Windows API calls that the program's jobs reach (timers, window messages,
+// Stand-in for the Windows API calls that the program makes (timers, window messages,
 // files, the shell and the single-instance mutex). It works on Mono: timers and posted messages
 // are delivered to the window's own WndProc, and a named mutex is a listener on the loopback
 // address that also carries messages posted to a window of the process that holds it.
@@ -42,16 +42,16 @@ internal partial class Module1
 	/// KillTimer needs the same window handle and identifier that were used when the timer was
 	/// created.
 	/// </summary>
-	internal unsafe static int KillTimer(HWND__* p0, ulong p1)
+	internal unsafe static int KillTimer(HWND__* hWnd, ulong nIDEvent)
 	{
 		Timer timer;
-		if (!s_Timers.TryGetValue(TimerKey(p0, p1), out timer))
+		if (!s_Timers.TryGetValue(TimerKey(hWnd, nIDEvent), out timer))
 		{
 			return 0;
 		}
 		timer.Stop();
 		timer.Dispose();
-		s_Timers.Remove(TimerKey(p0, p1));
+		s_Timers.Remove(TimerKey(hWnd, nIDEvent));
 		return 1;
 	}
 
@@ -59,13 +59,13 @@ internal partial class Module1
 	/// PostMessageA returns as soon as the message is queued, so pointers passed in its parameters
 	/// must stay valid until the receiver handles them.
 	/// </summary>
-	internal unsafe static int PostMessageA(HWND__* p0, uint p1, ulong p2, long p3)
+	internal unsafe static int PostMessageA(HWND__* hWnd, uint msg, ulong wParam, long lParam)
 	{
-		IntPtr wnd = (IntPtr)p0;
+		IntPtr wnd = (IntPtr)hWnd;
 		Control control = Control.FromHandle(wnd);
 		if (control != null)
 		{
-			control.BeginInvoke(new MethodInvoker(delegate { Deliver(wnd, p1, p2, p3); }));
+			control.BeginInvoke(new MethodInvoker(delegate { Deliver(wnd, msg, wParam, lParam); }));
 			return 1;
 		}
 		if (s_ForeignInstancePort == 0)
@@ -77,7 +77,7 @@ internal partial class Module1
 		{
 			client.Connect(IPAddress.Loopback, s_ForeignInstancePort);
 			StreamWriter writer = new StreamWriter(client.GetStream());
-			writer.WriteLine(wnd.ToInt64() + " " + p1 + " " + p2 + " " + p3);
+			writer.WriteLine(wnd.ToInt64() + " " + msg + " " + wParam + " " + lParam);
 			writer.Flush();
 		}
 		return 1;
@@ -96,24 +96,24 @@ internal partial class Module1
 	/// GetFileAttributesA returns 0xFFFFFFFF when the path does not exist or cannot be read. That
 	/// value also has every attribute bit set, so it must be tested first.
 	/// </summary>
-	internal unsafe static uint GetFileAttributesA(sbyte* p0)
+	internal unsafe static uint GetFileAttributesA(sbyte* lpFileName)
 	{
-		string path = LocalPath(p0);
+		string path = LocalPath(lpFileName);
 		if (!File.Exists(path) && !Directory.Exists(path))
 		{
 			return 0xFFFFFFFF;
 		}
 		uint attributes = (uint)File.GetAttributes(path);
-		return attributes == 0 ? 0x80 : attributes;
+		return attributes == 0 ? (uint)FileAttributes.Normal : attributes;
 	}
 
 	/// <summary>
 	/// CreateDirectoryA creates one level only. When the directory already exists it fails with
 	/// GetLastError 183, which is often treated as success.
 	/// </summary>
-	internal unsafe static int CreateDirectoryA(sbyte* p0, _SECURITY_ATTRIBUTES* p1)
+	internal unsafe static int CreateDirectoryA(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
 	{
-		string path = LocalPath(p0);
+		string path = LocalPath(lpPathName);
 		if (Directory.Exists(path))
 		{
 			s_LastError = ERROR_ALREADY_EXISTS;
@@ -127,10 +127,10 @@ internal partial class Module1
 	/// ShellExecuteA reports success with a value greater than 32. Values from 0 to 32 are error
 	/// codes, even though the return type is a handle.
 	/// </summary>
-	internal unsafe static HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5)
+	internal unsafe static HINSTANCE__* ShellExecuteA(HWND__* hWnd, sbyte* lpOperation, sbyte* lpFile, sbyte* lpParameters, sbyte* lpDirectory, int nShowCmd)
 	{
-		string target = p2 == null ? "" : new string(p2);
-		Console.WriteLine("ShellExecute: " + (p1 == null ? "open" : new string(p1)) + " " + target);
+		string target = lpFile == null ? "" : new string(lpFile);
+		Console.WriteLine("ShellExecute: " + (lpOperation == null ? "open" : new string(lpOperation)) + " " + target);
 		if (File.Exists("/usr/bin/xdg-open"))
 		{
 			Process.Start("/usr/bin/xdg-open", "\"" + target + "\"");
@@ -143,9 +143,9 @@ internal partial class Module1
 	/// is then 183. That value is the only signal that another holder of the same name is running,
 	/// so it must be read right after the call.
 	/// </summary>
-	internal unsafe static void* CreateMutexA(_SECURITY_ATTRIBUTES* p0, int p1, sbyte* p2)
+	internal unsafe static void* CreateMutexA(_SECURITY_ATTRIBUTES* lpMutexAttributes, int bInitialOwner, sbyte* lpName)
 	{
-		string name = new string(p2);
+		string name = new string(lpName);
 		string setting = Environment.GetEnvironmentVariable("FENDATRA_INSTANCE_PORT");
 		int port = string.IsNullOrEmpty(setting) ? 47000 + (int)((uint)name.GetHashCode() % 1000) : int.Parse(setting);
 		IntPtr handle = (IntPtr)(++s_NextHandle);
@@ -170,21 +170,21 @@ internal partial class Module1
 	/// ReleaseMutex fails when the calling thread does not own the mutex. Each successful wait must
 	/// be matched by one release on the same thread.
 	/// </summary>
-	internal unsafe static int ReleaseMutex(void* p0)
+	internal unsafe static int ReleaseMutex(void* hMutex)
 	{
-		return s_Mutexes.ContainsKey((IntPtr)p0) ? 1 : 0;
+		return s_Mutexes.ContainsKey((IntPtr)hMutex) ? 1 : 0;
 	}
 
 	/// <summary>
 	/// CloseHandle must be called exactly once per real handle. It must not be used on the
 	/// pseudo-handle from GetCurrentProcess or on INVALID_HANDLE_VALUE.
 	/// </summary>
-	internal unsafe static int CloseHandle(void* p0)
+	internal unsafe static int CloseHandle(void* hObject)
 	{
 		TcpListener listener;
-		if (s_Mutexes.TryGetValue((IntPtr)p0, out listener))
+		if (s_Mutexes.TryGetValue((IntPtr)hObject, out listener))
 		{
-			s_Mutexes.Remove((IntPtr)p0);
+			s_Mutexes.Remove((IntPtr)hObject);
 			listener.Stop();
 		}
 		return 1;

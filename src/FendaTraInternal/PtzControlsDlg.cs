@@ -121,10 +121,9 @@ namespace FendaTraInternal
                 //
                 case WM_CREATE:
                     {
-                        IntPtr theHandle = msg.HWnd;
                         // The handle is narrowed to 32 bits, which holds only while the process
                         // runs as 32-bit.
-                        m_MainWindowHandle = (uint) theHandle.ToInt32();
+                        m_MainWindowHandle = (uint) msg.HWnd.ToInt32();
                     }
                     break;
 
@@ -179,8 +178,7 @@ namespace FendaTraInternal
         /// </summary>
         public unsafe void disableAllTimers()
         {
-            IntPtr theHandle = this.Handle;
-            HWND__* handle = (HWND__*)(theHandle.ToInt32());
+            HWND__* handle = (HWND__*)this.Handle.ToInt32();
             PInvokes.KillTimer(handle, m_ZoomInTimer);
             PInvokes.KillTimer(handle, m_ZoomOutTimer);
             PInvokes.KillTimer(handle, m_PanLeftTimer);
@@ -212,8 +210,7 @@ namespace FendaTraInternal
             }
             else
             {
-                Point location = Owner.Location;
-                Location = location;
+                Location = Owner.Location;
                 Left = Owner.Left;
                 m_AppController.GetView().AdjustControlPositions();
             }
@@ -232,12 +229,10 @@ namespace FendaTraInternal
 
         private unsafe bool IsLocalPTZDisabled()
         {
-            const bool DISABLED = true;
-            AppView appView = null;
-            appView = m_AppController.GetView();
+            AppView appView = m_AppController.GetView();
             // Local camera moves are refused while the video manager reports its devices as busy.
             if ((appView != null) && (appView.getVideoView() != null) && 
-                (appView.getVideoView()->getPCVideoMgr()->DevicesBusy() == DISABLED))
+                (appView.getVideoView()->getPCVideoMgr()->DevicesBusy()))
                 return true;
             return false;
         }
@@ -252,17 +247,17 @@ namespace FendaTraInternal
             
             // Sends one move at once and starts the repeat timer, so a short tap still moves the
             // camera one step.
-            if ((object) sender == (object) m_zoomInButton.GetPTZButton())
+            if (sender == m_zoomInButton.GetPTZButton())
                 onPTZTimer(PTZ_ZOOM_IN_TIMER);
-            else if ((object) sender == (object) m_zoomOutButton.GetPTZButton())
+            else if (sender == m_zoomOutButton.GetPTZButton())
                 onPTZTimer(PTZ_ZOOM_OUT_TIMER);
-            else if ((object) sender == (object) m_panLeftButton.GetPTZButton())
+            else if (sender == m_panLeftButton.GetPTZButton())
                 onPTZTimer(PTZ_PAN_LEFT_TIMER);
-            else if ((object) sender == (object) m_panRightButton.GetPTZButton())
+            else if (sender == m_panRightButton.GetPTZButton())
                 onPTZTimer(PTZ_PAN_RIGHT_TIMER);
-            else if ((object) sender == (object) m_tiltUpButton.GetPTZButton())
+            else if (sender == m_tiltUpButton.GetPTZButton())
                 onPTZTimer(PTZ_TILT_UP_TIMER);
-            else if ((object) sender == (object) m_tiltDownButton.GetPTZButton())
+            else if (sender == m_tiltDownButton.GetPTZButton())
                 onPTZTimer(PTZ_TILT_DOWN_TIMER);
         }
 
@@ -275,19 +270,18 @@ namespace FendaTraInternal
                 return;
             }
 
-    IntPtr theHandle = this.Handle;
-    HWND__* handle = (HWND__*)(theHandle.ToInt32());
-            if ((object) sender == (object) m_zoomInButton.GetPTZButton())
+            HWND__* handle = (HWND__*)this.Handle.ToInt32();
+            if (sender == m_zoomInButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_ZoomInTimer);
-            else if ((object) sender == (object) m_zoomOutButton.GetPTZButton())
+            else if (sender == m_zoomOutButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_ZoomOutTimer);
-            else if ((object) sender == (object) m_panLeftButton.GetPTZButton())
+            else if (sender == m_panLeftButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_PanLeftTimer);
-            else if ((object) sender == (object) m_panRightButton.GetPTZButton())
+            else if (sender == m_panRightButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_PanRightTimer);
-            else if ((object) sender == (object) m_tiltUpButton.GetPTZButton())
+            else if (sender == m_tiltUpButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_TiltUpTimer);
-            else if ((object) sender == (object) m_tiltDownButton.GetPTZButton())
+            else if (sender == m_tiltDownButton.GetPTZButton())
                 PInvokes.KillTimer(handle, m_TiltDownTimer);
         }
 
@@ -317,15 +311,14 @@ namespace FendaTraInternal
             m_SavedPresetAfterLongPress = -1;
             for (int i = 0; i < NUM_PRESETS; ++i)
             {
-                if ((object) m_presetControlUIComponents[i].control == (object) sender)
+                if (m_presetControlUIComponents[i].control == sender)
                 {
                     m_MouseClickedPresetNo = i;
                     break;
                 }
             }
             // set timer
-            IntPtr theHandle = this.Handle;
-            HWND__* handle = (HWND__*)(theHandle.ToInt32());
+            HWND__* handle = (HWND__*)this.Handle.ToInt32();
             // If this fires before the button is released, onPresetTimer saves the preset; a
             // release first stops the timer.
             m_PresetWindowTimer = PInvokes.SetTimer(handle, PRESET_TIMER, PRESET_WINDOW_TIMER_TIME, 0);
@@ -351,7 +344,7 @@ namespace FendaTraInternal
             // find preset button pressed
             for (int i = 0; i < NUM_PRESETS; ++i)
             {
-                if ((object) m_presetControlUIComponents[i].control == (object) sender)
+                if (m_presetControlUIComponents[i].control == sender)
                 {
                     // Ctrl+click saves the preset straight away; a plain click applies it, unless
                     // this same press has just saved it by holding.
@@ -445,9 +438,7 @@ namespace FendaTraInternal
 
         private Label AddLabelControl(Control parent, int x, int y, int width, int height, String controlText, EventHandler evtHandler)
         {
-            Label control = null;
-
-            control = new Label();
+            Label control = new Label();
             control.AutoSize = false;
             control.Location = new Point(x, y);
             control.Size = new Size(width, height);
@@ -485,8 +476,7 @@ namespace FendaTraInternal
         {
             if (m_PresetWindowTimer != 0)
             {
-                IntPtr theHandle = this.Handle;
-                HWND__* handle = (HWND__*)(theHandle.ToInt32());
+                HWND__* handle = (HWND__*)this.Handle.ToInt32();
                 PInvokes.KillTimer(handle, m_PresetWindowTimer);
                 m_PresetWindowTimer = 0;
             }
@@ -502,8 +492,7 @@ namespace FendaTraInternal
         {
             // Each case kills its own timer, does one move and starts it again, so a held button
             // repeats every PTZ_BUTTON_TIMER_TIME ms until it is released or the mouse leaves.
-            IntPtr theHandle = this.Handle;
-            HWND__* handle = (HWND__*)(theHandle.ToInt32());
+            HWND__* handle = (HWND__*)this.Handle.ToInt32();
             switch (id)
             {
                 case PTZ_ZOOM_IN_TIMER :
@@ -553,8 +542,7 @@ namespace FendaTraInternal
         {
             if (*timerID != 0)
             {
-                IntPtr theHandle = this.Handle;
-                HWND__* handle = (HWND__*)(theHandle.ToInt32());
+                HWND__* handle = (HWND__*)this.Handle.ToInt32();
                 PInvokes.KillTimer (handle, *timerID);
                 *timerID = 0;
             }

@@ -66,12 +66,12 @@ public class WhiteboardTests
             FenlarioLib.Camera camera = TestApp.Video(view).Cam;
             TestApp.Click(TestApp.Field<ControlEx>(view.GetAppControlsDlg(), "m_WBButton"));
             WBControlsDlg panel = Panel(view);
-            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_ContrastEhnacementButton"));
+            TestApp.Click(TestApp.Field<ControlEx>(panel, "m_ContrastEnhancementButton"));
             Assert.True(camera.ContrastEnhancement);
             TestApp.Click(TestApp.Field<ControlEx>(panel, "m_MSWBEnhancementButton"));
             Assert.True(camera.WhiteBoardEnhancement);
             Assert.False(camera.ContrastEnhancement);
-            Assert.False(TestApp.Field<ControlEx>(panel, "m_ContrastEhnacementButton").getChecked());
+            Assert.False(TestApp.Field<ControlEx>(panel, "m_ContrastEnhancementButton").getChecked());
 
             TestApp.Click(TestApp.Field<ControlEx>(panel, "m_UseAsVirtualCameraButton"));
             Assert.True(camera.VirtualCamera);

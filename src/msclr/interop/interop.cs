@@ -107,7 +107,7 @@ namespace msclr.interop
 
         private unsafe void FreeBuffer()
         {
-            Module1.DeleteArray((void*)_ptr);
+            Module1.DeleteArray(_ptr);
             _ptr = null;
         }
 
