@@ -9,34 +9,32 @@ internal partial class Module1
 {
     internal static unsafe _Nonscalar_ptr_iterator_tag PeopleCoordIteratorCategory(DNNPeopleDetectorNS.PeopleCoord* first, DNNPeopleDetectorNS.PeopleCoord* dest)
     {
-        _Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-        result = default(_Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(_Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyString(std.ls* _Al, std.cp* _Ptr)
+    internal static unsafe void DestroyString(std.StringAllocator* _Al, std.cp* _Ptr)
     {
         DestroyStringCore(_Al, _Ptr);
     }
 
-    internal static unsafe void DestroyPeopleCoord(std.mh* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr)
+    internal static unsafe void DestroyPeopleCoord(std.PeopleCoordAllocator* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr)
     {
         DestroyPeopleCoordCore(_Al, _Ptr);
     }
 
-    internal static unsafe void ConstructPeopleCoord(std.mj* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoord(std.PeopleCoordAllocatorWrapper* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
-        ConstructPeopleCoordCore(((std.mh*)(_Al)), _Ptr, ForwardPeopleCoord(_Val));
+        ConstructPeopleCoordCore(((std.PeopleCoordAllocator*)(_Al)), _Ptr, ForwardPeopleCoord(_Val));
     }
 
-    internal static unsafe void DestroyStringCore(std.ls* _Al, std.cp* _Ptr)
+    internal static unsafe void DestroyStringCore(std.StringAllocator* _Al, std.cp* _Ptr)
     {
         // Flags 0 destroys the string's contents but leaves its storage in place, because the
         // allocator owns that memory.
         DeleteString(_Ptr, 0u);
     }
 
-    internal static unsafe void DestroyPeopleCoordCore(std.mh* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr)
+    internal static unsafe void DestroyPeopleCoordCore(std.PeopleCoordAllocator* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr)
     {
     }
 
@@ -56,17 +54,15 @@ internal partial class Module1
 
     internal static unsafe DNNPeopleDetectorNS.PeopleCoord* ForwardPeopleCoord(DNNPeopleDetectorNS.PeopleCoord* _Arg)
     {
-        DNNPeopleDetectorNS.PeopleCoord* result = default(DNNPeopleDetectorNS.PeopleCoord*);
-        result = _Arg;
-        return result;
+        return _Arg;
     }
 
-    internal static unsafe void ConstructPeopleCoordCore(std.mh* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoordCore(std.PeopleCoordAllocator* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
         gwf(_Al, _Ptr, ForwardPeopleCoord(_Val));
     }
 
-    internal static unsafe void* DeleteStringVector(std.ks* vector, uint flags)
+    internal static unsafe void* DeleteStringVector(std.StringVector* vector, uint flags)
     {
         gsi(vector);
         // Bit 0 works the same way as in DeleteString: with flags 1 the memory is released after
@@ -80,7 +76,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ReserveStringVector(std.ks* vector, ulong _Count)
+    internal static unsafe void ReserveStringVector(std.StringVector* vector, ulong _Count)
     {
         // Reallocation happens only when the current capacity is below the request, so asking for
         // less than the current capacity never shrinks the vector.
@@ -97,11 +93,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void InsertStringRange(std.ks* vector, std.cp* first, std.cp* last)
+    internal static unsafe void InsertStringRange(std.StringVector* vector, std.cp* first, std.cp* last)
     {
     }
 
-    internal static unsafe ulong CalculateStringVectorGrowth(std.ks* vector, ulong _Count)
+    internal static unsafe ulong CalculateStringVectorGrowth(std.StringVector* vector, ulong _Count)
     {
         ulong _Oldcapacity = gxm(vector);
         ulong _Newcapacity;
@@ -114,9 +110,7 @@ internal partial class Module1
             _Newcapacity = _Count;
         }
 
-        ulong result = default(ulong);
-        result = _Newcapacity;
-        return result;
+        return _Newcapacity;
     }
 
     internal static unsafe std.cp* ForwardStringValue(std.cp* _Val)
@@ -125,9 +119,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructString(std.lu* _Al, std.cp* _Ptr, std.cp* _Val)
+    internal static unsafe void ConstructString(std.StringAllocatorWrapper* _Al, std.cp* _Ptr, std.cp* _Val)
     {
-        ConstructStringCore(((std.ls*)(_Al)), _Ptr, ForwardString(_Val));
+        ConstructStringCore(((std.StringAllocator*)(_Al)), _Ptr, ForwardString(_Val));
     }
 
     internal static unsafe std.cp* ForwardString(std.cp* _Arg)
@@ -136,17 +130,15 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructStringCore(std.ls* _Al, std.cp* _Ptr, std.cp* _Val)
+    internal static unsafe void ConstructStringCore(std.StringAllocator* _Al, std.cp* _Ptr, std.cp* _Val)
     {
         gyb(_Al, _Ptr, ForwardString(_Val));
     }
 
-    internal static unsafe std.cp* UninitializedCopyStrings(std.cp* _First, std.cp* _Last, std.cp* _Dest, std.lu* _Al)
+    internal static unsafe std.cp* UninitializedCopyStrings(std.cp* _First, std.cp* _Last, std.cp* _Dest, std.StringAllocatorWrapper* _Al)
     {
-        std.cp* result;
         _Nonscalar_ptr_iterator_tag _Unchecked_iterators = gvh(_First, _Dest);
-        result = gye(_First, _Last, _Dest, _Al, NullStringPointer(_First), _Unchecked_iterators);
-        return result;
+        return gye(_First, _Last, _Dest, _Al, NullStringPointer(_First), _Unchecked_iterators);
     }
 
     internal static unsafe std.cp* NullStringPointer(std.cp* first)
@@ -155,21 +147,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructStringFrom(std.lu* _Al, std.cp* _Ptr, std.cp* _Val)
+    internal static unsafe void ConstructStringFrom(std.StringAllocatorWrapper* _Al, std.cp* _Ptr, std.cp* _Val)
     {
-        ConstructStringFromCore(((std.ls*)(_Al)), _Ptr, gkd(_Val));
+        ConstructStringFromCore(((std.StringAllocator*)(_Al)), _Ptr, gkd(_Val));
     }
 
-    internal static unsafe void ConstructStringFromCore(std.ls* _Al, std.cp* _Ptr, std.cp* _Val)
+    internal static unsafe void ConstructStringFromCore(std.StringAllocator* _Al, std.cp* _Ptr, std.cp* _Val)
     {
         gyh(_Al, _Ptr, gkd(_Val));
     }
 
     internal static unsafe sbyte* pc_memset(sbyte* _First, ulong _Count, sbyte _Ch)
     {
-        sbyte* result = default(sbyte*);
-        result = ((sbyte*)(memset(((void*)(_First)), _Ch, _Count)));
-        return result;
+        return ((sbyte*)(memset(((void*)(_First)), _Ch, _Count)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -186,19 +176,15 @@ internal partial class Module1
 
     internal static unsafe std.cp* Append(std.cp* _Left, sbyte _Ch)
     {
-        std.cp* result = default(std.cp*);
-        result = gav(_Left, 1ul, _Ch);
-        return result;
+        return gav(_Left, 1ul, _Ch);
     }
 
     internal static int pcRound(float value)
     {
-        int result = default(int);
         // Rounds half away from zero, so 2.5 gives 3 and -2.5 gives -3. Zero takes the ceilf
         // branch, which returns 0. Values outside the int range have no defined result from the
         // cast.
-        result = ((int)(((0 < value) ? floorf(((float)(value + 0.5))) : ceilf(((float)(value - 0.5))))));
-        return result;
+        return ((int)(((0 < value) ? floorf(((float)(value + 0.5))) : ceilf(((float)(value - 0.5))))));
     }
 
     internal static unsafe void FreeVideoManager(VideoManager* p)
@@ -207,9 +193,7 @@ internal partial class Module1
 
     internal static unsafe float GetPreviewRate(VideoView* p)
     {
-        float result = default(float);
-        result = had(hah(p));
-        return result;
+        return had(hah(p));
     }
 
     internal static unsafe void SetNativePath(Gdiplus.GraphicsPath* path, Gdiplus.GpPath* nativePath)
@@ -243,7 +227,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe lf* InitializeRoot(lf* root)
+    internal static unsafe VideoCtrlRoot* InitializeRoot(VideoCtrlRoot* root)
     {
         // Allocates a normal GCHandle with an empty target and stores its raw value in the root.
         // Each root must be released once through FreeRoot, or the handle leaks.
@@ -254,7 +238,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeRoot(lf* root)
+    internal static unsafe void FreeRoot(VideoCtrlRoot* root)
     {
         // Reads the handle value stored by InitializeRoot. Calling this on a root that has already
         // been freed (set to zero) will fail when the handle is converted or freed.
@@ -266,7 +250,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe lf* SetRootTarget(lf* root, VideoCtrl t)
+    internal static unsafe VideoCtrlRoot* SetRootTarget(VideoCtrlRoot* root, VideoCtrl t)
     {
         System.IntPtr pointer = new System.IntPtr(*((long*)(root)));
         System.Runtime.InteropServices.GCHandle handle = ((System.Runtime.InteropServices.GCHandle)(pointer));
@@ -277,7 +261,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe VideoCtrl GetRootTarget(lf* root)
+    internal static unsafe VideoCtrl GetRootTarget(VideoCtrlRoot* root)
     {
         System.IntPtr pointer = new System.IntPtr(*((long*)(root)));
         System.Runtime.InteropServices.GCHandle handle = ((System.Runtime.InteropServices.GCHandle)(pointer));
@@ -287,7 +271,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe VideoCtrl DereferenceRoot(lf* root)
+    internal static unsafe VideoCtrl DereferenceRoot(VideoCtrlRoot* root)
     {
         System.IntPtr pointer = new System.IntPtr(*((long*)(root)));
         System.Runtime.InteropServices.GCHandle handle = ((System.Runtime.InteropServices.GCHandle)(pointer));
@@ -296,10 +280,8 @@ internal partial class Module1
 
     internal static float PC_Min_F(float val1, float val2)
     {
-        float result = default(float);
         // When the values are equal or either one is NaN, val2 is returned.
-        result = ((float)(((val1 < val2) ? val1 : val2)));
-        return result;
+        return ((val1 < val2) ? val1 : val2);
     }
 
     internal static unsafe void PC_Limits_F(float* value, float limitMin, float limitMax)
@@ -329,18 +311,14 @@ internal partial class Module1
 
     internal static double PC_Max_D(double val1, double val2)
     {
-        double result = default(double);
         // When the values are equal or either one is NaN, val2 is returned.
-        result = ((double)(((val1 > val2) ? val1 : val2)));
-        return result;
+        return ((val1 > val2) ? val1 : val2);
     }
 
     internal static double PC_Min_D(double val1, double val2)
     {
-        double result = default(double);
         // When the values are equal or either one is NaN, val2 is returned.
-        result = ((double)(((val1 < val2) ? val1 : val2)));
-        return result;
+        return ((val1 < val2) ? val1 : val2);
     }
 
     internal static unsafe ulong FindChars(std.cp* str, sbyte* _Ptr, ulong _Off)
@@ -350,9 +328,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.cp* ConstructSubstring(std.cp* str, std.cp* _Right, ulong _Roff, ulong _Count, std.er* _Al)
+    internal static unsafe std.cp* ConstructSubstring(std.cp* str, std.cp* _Right, ulong _Roff, ulong _Count, std.CharAllocator* _Al)
     {
-        gdj(((std.es*)(str)), _Al);
+        gdj(((std.StringAlloc*)(str)), _Al);
         // Puts the string in its empty state before gdd copies _Count characters starting at _Roff
         // from _Right.
         gdf(str, false, 0ul);
@@ -413,11 +391,9 @@ internal partial class Module1
 
     internal static unsafe int GetMatType(cv.Mat* mat)
     {
-        int result = default(int);
         // The low 12 bits of the first int of a Mat hold its type (depth plus channel count). All
         // other flag bits are masked out.
-        result = ((int)(((*((int*)(mat))) & 4095)));
-        return result;
+        return ((*((int*)(mat))) & 4095);
     }
 
     internal static unsafe cv.MatSize* InitMatSize(cv.MatSize* size, int* _p)
@@ -428,26 +404,20 @@ internal partial class Module1
 
     internal static unsafe int* MatSizeAt(cv.MatSize* size, int i)
     {
-        int* result = default(int*);
         // The size array is indexed without a bounds check, so i must be below the Mat's number of
         // dimensions.
-        result = (*((int**)(size)) + i);
-        return result;
+        return (*((int**)(size)) + i);
     }
 
     internal static unsafe ulong* MatStepAt(cv.MatStep* step, int i)
     {
-        ulong* result = default(ulong*);
         // The step array is indexed without a bounds check, so i must be a valid dimension index.
-        result = (*((ulong**)(step)) + i);
-        return result;
+        return (*((ulong**)(step)) + i);
     }
 
     internal static unsafe ulong* MatStepAtConst(cv.MatStep* step, int i)
     {
-        ulong* result = default(ulong*);
-        result = (*((ulong**)(step)) + i);
-        return result;
+        return (*((ulong**)(step)) + i);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -457,9 +427,9 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe void ReleaseCvPtr(cv.uf* pointer)
+    internal static unsafe void ReleaseCvPtr(cv.FormattedPtr* pointer)
     {
-        ReleaseSharedPtr(((std.us*)(pointer)));
+        ReleaseSharedPtr(((std.FormattedSharedPtr*)(pointer)));
     }
 
     internal static unsafe uint ThreadFunc(void* lpParameter)
@@ -512,9 +482,7 @@ internal partial class Module1
 
     internal static unsafe std.cp* Append(std.cp* _Left, std.cp* _Right)
     {
-        std.cp* result = default(std.cp*);
-        result = gav(_Left, _Right);
-        return result;
+        return gav(_Left, _Right);
     }
 
     internal static unsafe std.cp* AppendCString(std.cp* str, sbyte* _Ptr)
@@ -524,50 +492,50 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.gu* MakeStringIterator(std.cp* str, std.gu* iterator)
+    internal static unsafe std.StringIterator* MakeStringIterator(std.cp* str, std.StringIterator* iterator)
     {
-        InitStringIterator(iterator, kua(((std.ew*)(str))), ((std._Container_base0*)(str)));
-        std.gu* result = iterator;
+        InitStringIterator(iterator, kua(((std.StringValue*)(str))), ((std._Container_base0*)(str)));
+        std.StringIterator* result = iterator;
         return result;
     }
 
-    internal static unsafe std.ln* PeopleCoordVectorBegin(std.lc* vector, std.ln* iterator)
+    internal static unsafe std.PeopleCoordIterator* PeopleCoordVectorBegin(std.PeopleCoordVector* vector, std.PeopleCoordIterator* iterator)
     {
         InitPeopleCoordIterator(iterator, *((DNNPeopleDetectorNS.PeopleCoord**)(vector)), ((std._Container_base0*)(vector)));
-        std.ln* result = iterator;
+        std.PeopleCoordIterator* result = iterator;
         return result;
     }
 
-    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* DerefPeopleCoordIterator(std.ln* iterator)
+    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* DerefPeopleCoordIterator(std.PeopleCoordIterator* iterator)
     {
-        DNNPeopleDetectorNS.PeopleCoord* result = PeopleCoordConstIteratorDeref(((std.kw*)(iterator)));
+        DNNPeopleDetectorNS.PeopleCoord* result = PeopleCoordConstIteratorDeref(((std.PeopleCoordConstIterator*)(iterator)));
         return result;
     }
 
-    internal static unsafe std.ln* IncrementPeopleCoordIterator(std.ln* iterator)
+    internal static unsafe std.PeopleCoordIterator* IncrementPeopleCoordIterator(std.PeopleCoordIterator* iterator)
     {
-        PeopleCoordConstIteratorIncrement(((std.kw*)(iterator)));
-        std.ln* result = iterator;
+        PeopleCoordConstIteratorIncrement(((std.PeopleCoordConstIterator*)(iterator)));
+        std.PeopleCoordIterator* result = iterator;
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PeopleCoordConstIteratorNotEqual(std.kw* iterator, std.kw* _Right)
+    internal static unsafe bool PeopleCoordConstIteratorNotEqual(std.PeopleCoordConstIterator* iterator, std.PeopleCoordConstIterator* _Right)
     {
         bool result = !PeopleCoordConstIteratorEqual(iterator, _Right);
         return result;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe cv.uf* AssignCvPtr(cv.uf* pointer, cv.uf* o)
+    internal static unsafe cv.FormattedPtr* AssignCvPtr(cv.FormattedPtr* pointer, cv.FormattedPtr* o)
     {
-        AssignSharedPtr(((std.us*)(pointer)), ((std.us*)(o)));
+        AssignSharedPtr(((std.FormattedSharedPtr*)(pointer)), ((std.FormattedSharedPtr*)(o)));
         return pointer;
     }
 
-    internal static unsafe void ReleaseSharedPtr(std.us* pointer)
+    internal static unsafe void ReleaseSharedPtr(std.FormattedSharedPtr* pointer)
     {
-        hhm(((std.vk*)(pointer)));
+        hhm(((std.FormattedPtrBase*)(pointer)));
     }
 
     internal static unsafe std.de* AssignDe(std.de* target, std.de* _Right)
@@ -610,7 +578,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructEs(std.es* target, std.et* other)
+    internal static unsafe void ConstructStringAlloc(std.StringAlloc* target, std.et* other)
     {
     }
 
@@ -618,7 +586,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ReservePeopleCoords(std.lc* vector, ulong _Count)
+    internal static unsafe void ReservePeopleCoords(std.PeopleCoordVector* vector, ulong _Count)
     {
         // Reallocation happens only when the current capacity is too small, and the limit check
         // against gtt runs first, as in ReserveStringVector.
@@ -633,49 +601,49 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void InsertPeopleCoordRange(std.lc* vector, DNNPeopleDetectorNS.PeopleCoord* first, DNNPeopleDetectorNS.PeopleCoord* last)
+    internal static unsafe void InsertPeopleCoordRange(std.PeopleCoordVector* vector, DNNPeopleDetectorNS.PeopleCoord* first, DNNPeopleDetectorNS.PeopleCoord* last)
     {
     }
 
-    internal static unsafe std.ln* InitPeopleCoordIterator(std.ln* iterator, DNNPeopleDetectorNS.PeopleCoord* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.PeopleCoordIterator* InitPeopleCoordIterator(std.PeopleCoordIterator* iterator, DNNPeopleDetectorNS.PeopleCoord* _Parg, std._Container_base0* _Pvector)
     {
-        gua(((std.kw*)(iterator)), _Parg, _Pvector);
+        gua(((std.PeopleCoordConstIterator*)(iterator)), _Parg, _Pvector);
         return iterator;
     }
 
-    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* PeopleCoordConstIteratorDeref(std.kw* iterator)
+    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* PeopleCoordConstIteratorDeref(std.PeopleCoordConstIterator* iterator)
     {
         DNNPeopleDetectorNS.PeopleCoord* result = *((DNNPeopleDetectorNS.PeopleCoord**)(iterator));
         return result;
     }
 
-    internal static unsafe std.kw* PeopleCoordConstIteratorIncrement(std.kw* iterator)
+    internal static unsafe std.PeopleCoordConstIterator* PeopleCoordConstIteratorIncrement(std.PeopleCoordConstIterator* iterator)
     {
         *((long*)(iterator)) = *((long*)(iterator)) + 28L;
-        std.kw* result = iterator;
+        std.PeopleCoordConstIterator* result = iterator;
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PeopleCoordConstIteratorEqual(std.kw* iterator, std.kw* _Right)
+    internal static unsafe bool PeopleCoordConstIteratorEqual(std.PeopleCoordConstIterator* iterator, std.PeopleCoordConstIterator* _Right)
     {
         CheckPeopleCoordIteratorCompat(iterator, _Right);
         bool result = (*((long*)(iterator)) == *((long*)(_Right)));
         return result;
     }
 
-    internal static unsafe std.gu* InitStringIterator(std.gu* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std.StringIterator* InitStringIterator(std.StringIterator* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
     {
-        InitStringConstIterator(((std.bn*)(iterator)), _Parg, _Pstring);
+        InitStringConstIterator(((std.StringConstIterator*)(iterator)), _Parg, _Pstring);
         return iterator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.us* AssignSharedPtr(std.us* pointer, std.us* _Other)
+    internal static unsafe std.FormattedSharedPtr* AssignSharedPtr(std.FormattedSharedPtr* pointer, std.FormattedSharedPtr* _Other)
     {
         // hid runs on the old contents before hje takes over _Other.
-        hid(((std.vk*)(pointer)));
-        hje(((std.vk*)(pointer)), ((std.vk*)(_Other)));
+        hid(((std.FormattedPtrBase*)(pointer)));
+        hje(((std.FormattedPtrBase*)(pointer)), ((std.FormattedPtrBase*)(_Other)));
         return pointer;
     }
 
@@ -721,7 +689,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ulong CalculatePeopleCoordGrowth(std.lc* vector, ulong _Count)
+    internal static unsafe ulong CalculatePeopleCoordGrowth(std.PeopleCoordVector* vector, ulong _Count)
     {
         ulong _Oldcapacity = hhc(vector);
         ulong _Newcapacity;
@@ -738,11 +706,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void CheckPeopleCoordIteratorCompat(std.kw* iterator, std.kw* other)
+    internal static unsafe void CheckPeopleCoordIteratorCompat(std.PeopleCoordConstIterator* iterator, std.PeopleCoordConstIterator* other)
     {
     }
 
-    internal static unsafe std.bn* InitStringConstIterator(std.bn* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std.StringConstIterator* InitStringConstIterator(std.StringConstIterator* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         // Attaches the iterator to its owning string before setting the character position.
         fxz(((std._Iterator_base0*)(iterator)), ((void*)(_Pstring)));
@@ -767,7 +735,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal static unsafe long StringIteratorDifference(std.bn* iterator, std.bn* _Right)
+    internal static unsafe long StringIteratorDifference(std.StringConstIterator* iterator, std.StringConstIterator* _Right)
     {
         CheckStringIteratorCompat(iterator, _Right);
         // Gives the difference in characters, because the elements are one byte each.
@@ -775,14 +743,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void CheckStringIteratorCompat(std.bn* iterator, std.bn* other)
+    internal static unsafe void CheckStringIteratorCompat(std.StringConstIterator* iterator, std.StringConstIterator* other)
     {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe cv.wo* AssignScalar(cv.wo* scalar, cv.wo* s)
+    internal static unsafe cv.Scalar* AssignScalar(cv.Scalar* scalar, cv.Scalar* s)
     {
-        AssignVec4d(((cv.wh*)(scalar)), ((cv.wh*)(s)));
+        AssignVec4d(((cv.Vec4d*)(scalar)), ((cv.Vec4d*)(s)));
         return scalar;
     }
 
@@ -817,10 +785,8 @@ internal partial class Module1
 
     internal static unsafe std.ei* CopyEiRange(std.ei* _First, std.ei* _Last, std.ei* _Dest)
     {
-        std.ei* result;
         _Nonscalar_ptr_iterator_tag _Unchecked_iterators = gmc(_First, _Dest);
-        result = hiz(_First, _Last, _Dest, _Unchecked_iterators);
-        return result;
+        return hiz(_First, _Last, _Dest, _Unchecked_iterators);
     }
 
     internal static unsafe DNNPeopleDetectorNS.PeopleCoord* ForwardPeopleCoordValue(DNNPeopleDetectorNS.PeopleCoord* _Val)
@@ -829,9 +795,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructPeopleCoordCopy(std.mj* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoordCopy(std.PeopleCoordAllocatorWrapper* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
-        ConstructPeopleCoordCopyCore(((std.mh*)(_Al)), _Ptr, ForwardPeopleCoordArg(_Val));
+        ConstructPeopleCoordCopyCore(((std.PeopleCoordAllocator*)(_Al)), _Ptr, ForwardPeopleCoordArg(_Val));
     }
 
     internal static unsafe std.de* MoveDe(std.de* _Arg)
@@ -860,7 +826,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ResetSharedPtr(std.vk* pointer, cv.Formatted* _Other_ptr, std._Ref_count_base* _Other_rep)
+    internal static unsafe void ResetSharedPtr(std.FormattedPtrBase* pointer, cv.Formatted* _Other_ptr, std._Ref_count_base* _Other_rep)
     {
         // Calls hds on the incoming reference count before hjt installs it. A null count block is
         // passed through unchanged.
@@ -872,30 +838,30 @@ internal partial class Module1
         hjt(pointer, _Other_ptr, _Other_rep);
     }
 
-    internal static unsafe sbyte* DerefStringIterator(std.gu* iterator)
+    internal static unsafe sbyte* DerefStringIterator(std.StringIterator* iterator)
     {
-        sbyte* result = StringConstIteratorDeref(((std.bn*)(iterator)));
+        sbyte* result = StringConstIteratorDeref(((std.StringConstIterator*)(iterator)));
         return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool StringIteratorEqual(std.bn* iterator, std.bn* _Right)
+    internal static unsafe bool StringIteratorEqual(std.StringConstIterator* iterator, std.StringConstIterator* _Right)
     {
         CheckStringIteratorCompat(iterator, _Right);
         bool result = (*((long*)(iterator)) == *((long*)(_Right)));
         return result;
     }
 
-    internal static unsafe sbyte* StringConstIteratorDeref(std.bn* iterator)
+    internal static unsafe sbyte* StringConstIteratorDeref(std.StringConstIterator* iterator)
     {
         sbyte* result = *((sbyte**)(iterator));
         return result;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe cv.wh* AssignVec4d(cv.wh* vector, cv.wh* v)
+    internal static unsafe cv.Vec4d* AssignVec4d(cv.Vec4d* vector, cv.Vec4d* v)
     {
-        hks(((cv.wp*)(vector)), ((double*)(v)));
+        hks(((cv.Matx41d*)(vector)), ((double*)(v)));
         return vector;
     }
 
@@ -905,13 +871,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructPeopleCoordCopyCore(std.mh* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoordCopyCore(std.PeopleCoordAllocator* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
         hkv(_Al, _Ptr, ForwardPeopleCoordArg(_Val));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorErEqual(std.er* left, std.er* right)
+    internal static unsafe bool CharAllocatorEqual(std.CharAllocator* left, std.CharAllocator* right)
     {
         bool result = true;
         return result;
@@ -970,22 +936,18 @@ internal partial class Module1
 
     internal static unsafe std.ei* UninitializedCopyEi(std.ei* _First, std.ei* _Last, std.ei* _Dest, std.fd* _Al)
     {
-        std.ei* result;
         _Nonscalar_ptr_iterator_tag _Unchecked_iterators = gmc(_First, _Dest);
-        result = hld(_First, _Last, _Dest, _Al, _Unchecked_iterators);
-        return result;
+        return hld(_First, _Last, _Dest, _Al, _Unchecked_iterators);
     }
 
-    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* UninitializedCopyPeopleCoords(DNNPeopleDetectorNS.PeopleCoord* _First, DNNPeopleDetectorNS.PeopleCoord* _Last, DNNPeopleDetectorNS.PeopleCoord* _Dest, std.mj* _Al)
+    internal static unsafe DNNPeopleDetectorNS.PeopleCoord* UninitializedCopyPeopleCoords(DNNPeopleDetectorNS.PeopleCoord* _First, DNNPeopleDetectorNS.PeopleCoord* _Last, DNNPeopleDetectorNS.PeopleCoord* _Dest, std.PeopleCoordAllocatorWrapper* _Al)
     {
-        DNNPeopleDetectorNS.PeopleCoord* result;
         _Nonscalar_ptr_iterator_tag _Unchecked_iterators = gvg(_First, _Dest);
-        result = hlf(_First, _Last, _Dest, _Al, NullPeopleCoordPointer(_First), _Unchecked_iterators);
-        return result;
+        return hlf(_First, _Last, _Dest, _Al, NullPeopleCoordPointer(_First), _Unchecked_iterators);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorFuNotEqual(std.fu* _Left, std.fu* _Right)
+    internal static unsafe bool FloatAllocatorNotEqual(std.FloatAllocator* _Left, std.FloatAllocator* _Right)
     {
         bool result = !hli(_Left, _Right);
         return result;
@@ -993,10 +955,8 @@ internal partial class Module1
 
     internal static unsafe float* CopyFloats(float* _First, float* _Last, float* _Dest)
     {
-        float* result;
         _Scalar_ptr_iterator_tag _Unchecked_iterators = gmw(_First, _Dest);
-        result = hla(_First, _Last, _Dest, _Unchecked_iterators);
-        return result;
+        return hla(_First, _Last, _Dest, _Unchecked_iterators);
     }
 
     /// <summary>
@@ -1032,9 +992,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructPeopleCoordForward(std.mj* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoordForward(std.PeopleCoordAllocatorWrapper* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
-        ConstructPeopleCoordForwardCore(((std.mh*)(_Al)), _Ptr, ForwardPeopleCoordRef(_Val));
+        ConstructPeopleCoordForwardCore(((std.PeopleCoordAllocator*)(_Al)), _Ptr, ForwardPeopleCoordRef(_Val));
     }
 
     internal static unsafe std.dg* ForwardDg(std.dg* _Src)
@@ -1050,12 +1010,10 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe float* UninitializedCopyFloats(float* _First, float* _Last, float* _Dest, std.fu* _Al)
+    internal static unsafe float* UninitializedCopyFloats(float* _First, float* _Last, float* _Dest, std.FloatAllocator* _Al)
     {
-        float* result;
         _Scalar_ptr_iterator_tag _Unchecked_iterators = gmw(_First, _Dest);
-        result = hly(_First, _Last, _Dest, _Al, _Unchecked_iterators);
-        return result;
+        return hly(_First, _Last, _Dest, _Al, _Unchecked_iterators);
     }
 
     internal static unsafe long DgIteratorDifference(std.ub* iterator, std.vb* _Right)
@@ -1080,7 +1038,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructPeopleCoordForwardCore(std.mh* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
+    internal static unsafe void ConstructPeopleCoordForwardCore(std.PeopleCoordAllocator* _Al, DNNPeopleDetectorNS.PeopleCoord* _Ptr, DNNPeopleDetectorNS.PeopleCoord* _Val)
     {
         hmb(_Al, _Ptr, ForwardPeopleCoordRef(_Val));
     }

@@ -372,7 +372,7 @@ internal partial class Module1
 
 	internal unsafe static std.WideString* AssignWideString(std.WideString* target, std.WideString* _Right)
 	{
-		std.WideString* result = gdd(target, _Right, 0uL, asl);
+		std.WideString* result = gdd(target, _Right, 0uL, npos);
 		return result;
 	}
 
@@ -865,9 +865,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ulong WideCharLength(char* _First)
 	{
-		long num = ((*(ushort*)_First != 0) ? ((long)wcslen(_First)) : 0L);
-		ulong result = (ulong)num;
-		return result;
+		return ((*(ushort*)_First != 0) ? wcslen(_First) : 0uL);
 	}
 
 	/// <summary>
@@ -996,7 +994,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Buffer size in bytes for a frame of the given type; anything not matched below keeps the
-	/// two-bytes-per-pixel default. Example: 1920x1080 gives 4147200 as BGR24, 4147200 as RGB565
+	/// two-bytes-per-pixel default. Example: 1920x1080 gives 6220800 as BGR24, 4147200 as RGB565
 	/// and 3110400 as YV12. The products use int, so very large dimensions overflow before the cast to uint.
 	/// </summary>
 	internal unsafe static uint VideoScaler_GetFrameSize(CXcVideoScaler* scaler, int width, int height, VIDEO_FRAME_TYPE imageUtilFormat)

@@ -7,7 +7,7 @@ using Gdiplus;
 
 internal partial class Module1
 {
-	internal static readonly ulong asl = ulong.MaxValue;
+	internal static readonly ulong npos = ulong.MaxValue;
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern ulong fxn(sbyte* p0);
@@ -37,7 +37,7 @@ internal partial class Module1
 	internal unsafe static extern void gdf(std.cp* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gdj(std.es* p0, std.er* p1);
+	internal unsafe static extern void gdj(std.StringAlloc* p0, std.CharAllocator* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void gea(std.de* p0);
@@ -52,28 +52,28 @@ internal partial class Module1
 	internal unsafe static extern std._Scalar_ptr_iterator_tag gmw(float* p0, float* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gsi(std.ks* p0);
+	internal unsafe static extern void gsi(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gsj(std.ks* p0);
+	internal unsafe static extern ulong gsj(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gtd(std.lc* p0);
+	internal unsafe static extern ulong gtd(std.PeopleCoordVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gtm(std.ks* p0);
+	internal unsafe static extern ulong gtm(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gtn(std.ks* p0);
+	internal unsafe static extern void gtn(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gtt(std.lc* p0);
+	internal unsafe static extern ulong gtt(std.PeopleCoordVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gtu(std.lc* p0);
+	internal unsafe static extern void gtu(std.PeopleCoordVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gua(std.kw* p0, DNNPeopleDetectorNS.PeopleCoord* p1, std._Container_base0* p2);
+	internal unsafe static extern void gua(std.PeopleCoordConstIterator* p0, DNNPeopleDetectorNS.PeopleCoord* p1, std._Container_base0* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std._Nonscalar_ptr_iterator_tag gvg(DNNPeopleDetectorNS.PeopleCoord* p0, DNNPeopleDetectorNS.PeopleCoord* p1);
@@ -82,25 +82,25 @@ internal partial class Module1
 	internal unsafe static extern std._Nonscalar_ptr_iterator_tag gvh(std.cp* p0, std.cp* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gwf(std.mh* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
+	internal unsafe static extern void gwf(std.PeopleCoordAllocator* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gxj(std.ks* p0);
+	internal unsafe static extern ulong gxj(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gxl(std.ks* p0, ulong p1);
+	internal unsafe static extern void gxl(std.StringVector* p0, ulong p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong gxm(std.ks* p0);
+	internal unsafe static extern ulong gxm(std.StringVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gyb(std.ls* p0, std.cp* p1, std.cp* p2);
+	internal unsafe static extern void gyb(std.StringAllocator* p0, std.cp* p1, std.cp* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern std.cp* gye(std.cp* p0, std.cp* p1, std.cp* p2, std.lu* p3, std.cp* p4, std._Nonscalar_ptr_iterator_tag p5);
+	internal unsafe static extern std.cp* gye(std.cp* p0, std.cp* p1, std.cp* p2, std.StringAllocatorWrapper* p3, std.cp* p4, std._Nonscalar_ptr_iterator_tag p5);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void gyh(std.ls* p0, std.cp* p1, std.cp* p2);
+	internal unsafe static extern void gyh(std.StringAllocator* p0, std.cp* p1, std.cp* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern float had(VideoManager* p0);
@@ -136,10 +136,10 @@ internal partial class Module1
 	internal unsafe static extern int hgg(std.WideString* p0, std.WideString* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong hhc(std.lc* p0);
+	internal unsafe static extern ulong hhc(std.PeopleCoordVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hhm(std.vk* p0);
+	internal unsafe static extern void hhm(std.FormattedPtrBase* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void hhq(std.ux* p0);
@@ -148,13 +148,13 @@ internal partial class Module1
 	internal unsafe static extern void hhr(std.de* p0, std.de* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern ulong hhy(std.lc* p0);
+	internal unsafe static extern ulong hhy(std.PeopleCoordVector* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hia(std.lc* p0, ulong p1);
+	internal unsafe static extern void hia(std.PeopleCoordVector* p0, ulong p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hid(std.vk* p0);
+	internal unsafe static extern void hid(std.FormattedPtrBase* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void hig(std.vz* p0);
@@ -163,13 +163,13 @@ internal partial class Module1
 	internal unsafe static extern std.ei* hiz(std.ei* p0, std.ei* p1, std.ei* p2, std._Nonscalar_ptr_iterator_tag p3);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hje(std.vk* p0, std.vk* p1);
+	internal unsafe static extern void hje(std.FormattedPtrBase* p0, std.FormattedPtrBase* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void hjp(std.ua* p0, std.ub p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hjt(std.vk* p0, cv.Formatted* p1, std._Ref_count_base* p2);
+	internal unsafe static extern void hjt(std.FormattedPtrBase* p0, cv.Formatted* p1, std._Ref_count_base* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -180,13 +180,13 @@ internal partial class Module1
 	internal unsafe static extern bool hka(std.fd* p0, std.fd* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hks(cv.wp* p0, double* p1);
+	internal unsafe static extern void hks(cv.Matx41d* p0, double* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void hks(cv.OutputArray* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hkv(std.mh* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
+	internal unsafe static extern void hkv(std.PeopleCoordAllocator* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern float* hla(float* p0, float* p1, float* p2, std._Scalar_ptr_iterator_tag p3);
@@ -195,17 +195,17 @@ internal partial class Module1
 	internal unsafe static extern std.ei* hld(std.ei* p0, std.ei* p1, std.ei* p2, std.fd* p3, std._Nonscalar_ptr_iterator_tag p4);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern DNNPeopleDetectorNS.PeopleCoord* hlf(DNNPeopleDetectorNS.PeopleCoord* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2, std.mj* p3, DNNPeopleDetectorNS.PeopleCoord* p4, std._Nonscalar_ptr_iterator_tag p5);
+	internal unsafe static extern DNNPeopleDetectorNS.PeopleCoord* hlf(DNNPeopleDetectorNS.PeopleCoord* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2, std.PeopleCoordAllocatorWrapper* p3, DNNPeopleDetectorNS.PeopleCoord* p4, std._Nonscalar_ptr_iterator_tag p5);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool hli(std.fu* p0, std.fu* p1);
+	internal unsafe static extern bool hli(std.FloatAllocator* p0, std.FloatAllocator* p1);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern float* hly(float* p0, float* p1, float* p2, std.fu* p3, std._Scalar_ptr_iterator_tag p4);
+	internal unsafe static extern float* hly(float* p0, float* p1, float* p2, std.FloatAllocator* p3, std._Scalar_ptr_iterator_tag p4);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void hmb(std.mh* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
+	internal unsafe static extern void hmb(std.PeopleCoordAllocator* p0, DNNPeopleDetectorNS.PeopleCoord* p1, DNNPeopleDetectorNS.PeopleCoord* p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -288,7 +288,7 @@ internal partial class Module1
 	internal static extern bool IsWindowsVersionOrGreater(ushort p0, ushort p1, ushort p2);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern sbyte* kua(std.ew* p0);
+	internal unsafe static extern sbyte* kua(std.StringValue* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern char* kuq(std.ResolutionDequeStorage* p0);

@@ -494,7 +494,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool iwf(PanaCast2CamMgr* p0, ks* p1);
+	internal unsafe static extern bool iwf(PanaCast2CamMgr* p0, StringVector* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1085,7 +1085,7 @@ internal partial class Module1
 	internal unsafe static extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
 	[DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void izj(_InputOutputArray* p0, cp* p1, wl* p2, int p3, double p4, wo* p5, int p6, int p7, [MarshalAs(UnmanagedType.U1)] bool p8);
+	internal unsafe static extern void izj(_InputOutputArray* p0, cp* p1, Point* p2, int p3, double p4, Scalar* p5, int p6, int p7, [MarshalAs(UnmanagedType.U1)] bool p8);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("FendaTraNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]

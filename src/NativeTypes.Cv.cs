@@ -5,10 +5,12 @@ using System.Runtime.InteropServices;
 namespace cv
 {
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Formatted { private long data; }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct FormattedPtr { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct InputOutputArray { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Mat { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MatSize { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MatStep { private long data; }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx41d { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx_AddOp { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx_DivOp { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx_MatMulOp { private long data; }
@@ -17,18 +19,16 @@ namespace cv
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx_SubOp { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Matx_TOp { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct OutputArray { private long data; }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Point { private long data; }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Scalar { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SparseMat { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SparseMatConstIterator { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SparseMatIterator { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UMat { private long data; }
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Vec4d { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _InputArray { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _InputOutputArray { private long data; }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _OutputArray { private long data; }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uf { private long data; }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct wh { private long data; }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct wl { private long data; }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct wo { private long data; }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct wp { private long data; }
 }
 
 namespace Gdiplus
