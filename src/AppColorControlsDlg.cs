@@ -281,10 +281,6 @@ internal partial class AppColorControlsDlg : Form
 
 	private bool AddTrackbarControl( int controlIndex, GroupBox parent, int x, int y, int minVal, int maxVal, int defaultVal, string controlName, string controlText, bool enableAuto, bool enableAutoValue, EventHandler evtHandler )
 	{
-		TrackBar trackBar = null;
-		CheckBox ctrlAuto = null;
-		Label controlValue = null;
-
 		// Control name field
 		Label uiField = new Label();
 		uiField.AutoSize = false;
@@ -296,7 +292,7 @@ internal partial class AppColorControlsDlg : Form
 		uiField.TabStop = false;
 
 		// Trackbar
-		trackBar = new TrackBar();
+		TrackBar trackBar = new TrackBar();
 		trackBar.Size = new Size( 240, 25 );
 		trackBar.Location = new Point( x + 110, y );
 		trackBar.Orientation = Orientation.Horizontal;
@@ -313,7 +309,7 @@ internal partial class AppColorControlsDlg : Form
 		trackBar.Scroll += evtHandler;
 
 		// Value Label
-		controlValue = new Label();
+		Label controlValue = new Label();
 		controlValue.AutoSize = true;
 		controlValue.Location = new Point( x + 360, y + 1 );
 		controlValue.Size = new Size( 55, 13 );
@@ -324,7 +320,7 @@ internal partial class AppColorControlsDlg : Form
 
 
 		// Auto checkbox
-		ctrlAuto = null;
+		CheckBox ctrlAuto = null;
 		if( enableAuto )
 		{
 			ctrlAuto = new CheckBox();

@@ -81,8 +81,6 @@ public partial class ControlEx : System.IDisposable
     public System.Windows.Forms.Button CreatePushButton(System.Windows.Forms.Control parent, System.Windows.Forms.ToolTip toolTip, int x, int y, int width, int height, string controlText, string toolTipText, string upImage, string downImage, MouseEventCallback mouseClickCallback
         , MouseUpDownEventCallback mouseUpCallback, MouseUpDownEventCallback mouseDownCallback)
     {
-        System.Windows.Forms.Button pushButton = null;
-
         // Both images are loaded up front. Which one is shown is then chosen from the button
         // state.
         m_upImage = System.Drawing.Image.FromFile(imagePath(upImage));
@@ -94,7 +92,7 @@ public partial class ControlEx : System.IDisposable
         m_mouseUpCallback = mouseUpCallback;
         m_mouseDownCallback = mouseDownCallback;
 
-        pushButton = new System.Windows.Forms.Button();
+        System.Windows.Forms.Button pushButton = new System.Windows.Forms.Button();
 
         // An empty upImage leaves a plain text button. Otherwise the image fills the button and
         // the text is cleared.
@@ -138,15 +136,13 @@ public partial class ControlEx : System.IDisposable
 
     public System.Windows.Forms.Button CreateToggleButton(System.Windows.Forms.Control parent, System.Windows.Forms.ToolTip toolTip, int x, int y, int width, int height, string controlText, string toolTipText, string upImage, string downImage, MouseEventCallback mouseClickCallback)
     {
-        System.Windows.Forms.Button toggleButton = null;
-
         m_upImage = System.Drawing.Image.FromFile(imagePath(upImage));
         m_downImage = System.Drawing.Image.FromFile(imagePath(downImage));
         m_state = ControlState.STATE_UP;
         m_controlType = ControlType.CONTROL_TOGGLEBUTTON;
         m_mouseClickCallback = mouseClickCallback;
 
-        toggleButton = new System.Windows.Forms.Button();
+        System.Windows.Forms.Button toggleButton = new System.Windows.Forms.Button();
 
         if (upImage.Length > 0)
         {
@@ -204,8 +200,6 @@ public partial class ControlEx : System.IDisposable
                                                        MouseUpDownEventCallback mouseDownCallback,
                                                        MouseEventCallback mouseLeaveCallback)
     {
-        System.Windows.Forms.Button ptzButton = null;
-
         m_upImage = System.Drawing.Image.FromFile(imagePath(upImage));
         m_downImage = System.Drawing.Image.FromFile(imagePath(downImage));
         m_state = ControlState.STATE_UP;
@@ -216,7 +210,7 @@ public partial class ControlEx : System.IDisposable
         m_mouseDownCallback = mouseDownCallback;
         m_mouseLeaveCallback = mouseLeaveCallback;
 
-        ptzButton = new System.Windows.Forms.Button();
+        System.Windows.Forms.Button ptzButton = new System.Windows.Forms.Button();
 
 
         if (upImage.Length > 0)

@@ -92,7 +92,7 @@ public partial class PresetDataParser :IDisposable
                 addPreset(configXMLDocument, node, 4);
                 addPreset(configXMLDocument, node, 5);
                 // Preset 100 is written next to presets 1 to 5 for the H263 VTC codec PTZ.
-                addPreset(configXMLDocument, node, 100);     //For H263 VTC codec ptz
+                addPreset(configXMLDocument, node, 100);
 
                 // File.CreateText truncates an existing empty file. If Save throws, sw is never
                 // closed.
@@ -167,11 +167,9 @@ public partial class PresetDataParser :IDisposable
     /// </summary>
     public bool doesPresetExist(int presetNo)
     {
-        XmlTextReader textReader = null;
-        string nodeName = null;
-        textReader = new XmlTextReader(m_PTZConfigFile);
+        XmlTextReader textReader = new XmlTextReader(m_PTZConfigFile);
         textReader.XmlResolver = null;
-        nodeName = "";
+        string nodeName = "";
 
         int currentPresetNo = -1;
 
@@ -204,27 +202,22 @@ public partial class PresetDataParser :IDisposable
 
     public void addPresetToXmlFile(int presetNo)
     {
-        XmlNode node = null;
-        XmlDocument doc = null;
-        XmlElement root = null;
-        XmlNode parentNode = null;
-        XmlNode currentElement = null;
         // Stored ids are shifted by one, so asking to add preset 0 writes preset_id 1.
         presetNo = presetNo + 1;
 
-        doc = new XmlDocument();
+        XmlDocument doc = new XmlDocument();
         doc.XmlResolver = null;
         doc.Load(m_PTZConfigFile);
-        root = doc.DocumentElement;
+        XmlElement root = doc.DocumentElement;
 
         // If Camera_Settings is missing, parentNode is null and AppendChild throws.
-        parentNode = root.SelectSingleNode("//Camera_Settings");
+        XmlNode parentNode = root.SelectSingleNode("//Camera_Settings");
 
-        currentElement = doc.CreateElement("preset");
+        XmlNode currentElement = doc.CreateElement("preset");
         parentNode.AppendChild(currentElement);
 
       // preset_id
-        node = doc.CreateElement("preset_id");
+        XmlNode node = doc.CreateElement("preset_id");
         node.AppendChild(doc.CreateTextNode(presetNo.ToString()));
         currentElement.AppendChild(node);
 
