@@ -113,7 +113,7 @@ public partial class AppController
         }
     }
 
-    public void savePrevSoftwarePPCMode()
+    public void savePrevIZMode()
     {
         m_PrevIZEnabled = m_IZEnabled;
     }
@@ -125,7 +125,7 @@ public partial class AppController
     {
         if (!restore)
         {
-            savePrevSoftwarePPCMode();
+            savePrevIZMode();
             EnableIZ(false);
         }
         else if (m_PrevIZEnabled && !m_IZEnabled)

@@ -529,9 +529,9 @@ public partial class AppControlsDlg : System.Windows.Forms.Form
             }
             // Set flag to indicate WB state
             AppModel.get().SetDeepZoomWhiteBoardMode(false);
-            // The previous software PPC mode is saved before the launch, so it can be restored
+            // The IZ state is saved before the launch, so it can be restored
             // when whiteboard ends.
-            m_AppController.savePrevSoftwarePPCMode();
+            m_AppController.savePrevIZMode();
 
             // If WB is enabled, disable it here
             PerformWBLaunch(isDeepZoomDownBeforeAction);
