@@ -54,8 +54,7 @@ internal partial class Module1
 	internal static int Main(string[] args)
 	{
 		ApplicationMain applicationMain = new ApplicationMain(args);
-		int result = applicationMain.Run();
-		return result;
+		return applicationMain.Run();
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -831,8 +830,7 @@ internal partial class Module1
 
 	internal unsafe static int CreateDirectory(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
 	{
-		int result = CreateDirectoryA(lpPathName, lpSecurityAttributes);
-		return result;
+		return CreateDirectoryA(lpPathName, lpSecurityAttributes);
 	}
 
 	/// <summary>
