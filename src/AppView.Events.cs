@@ -5,6 +5,7 @@ using System.Windows.Forms;
 public partial class AppView : IMessageFilter
 {
     private const uint WM_TIMER = 0x113;
+    private const uint WM_MOUSEWHEEL = 0x20A;
     private const uint WM_SECONDARY_LAUNCH_ATTEMPT = 1025;
     private const uint FW_NOTIFICATION_UPDATE_AVAILABLE = 1;
     private const uint FW_NOTIFICATION_DOWNLOAD_FINISHED = 2;
@@ -137,7 +138,7 @@ public partial class AppView : IMessageFilter
     /// </summary>
     public bool PreFilterMessage(ref Message msg)
     {
-        if (msg.Msg != 0x20A || !m_PointerOverPicture)
+        if ((uint)msg.Msg != WM_MOUSEWHEEL || !m_PointerOverPicture)
         {
             return false;
         }
